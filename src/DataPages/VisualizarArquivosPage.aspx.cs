@@ -1,7 +1,7 @@
 namespace PROJETO.DataPages
 {
     
-   public class VisualizarArquivosPage : PROJETO.GeneralDataPage, System.Web.SessionState.IRequiresSessionState
+   public class VisualizarArquivosPage : PROJETO.DataPages.GeneralDataPage, System.Web.SessionState.IRequiresSessionState
     {
         
         protected PROJETO.DataProviders.PrvVisualizarArquivosPageProvider PageProvider;
@@ -297,7 +297,7 @@ namespace PROJETO.DataPages
         
         public override void UpdateItemFromControl(PROJETO.DataProviders.GeneralDataProviderItem Item)
         {
-            if (((this.PageState != FormStateEnum.View) 
+            if (((this.PageState != FormStateEnum.Normal) 
                         && (this.IsPostBack == true)))
             {
             }
@@ -307,12 +307,12 @@ namespace PROJETO.DataPages
         public override PROJETO.DataProviders.GeneralDataProviderItem LoadItemFromControl(bool EnableValidation)
         {
             PROJETO.DataProviders.GeneralDataProviderItem CurrentItem = this.PageProvider.GetDataProviderItem(this.DataProvider);
-            if ((this.PageState != FormStateEnum.View))
+            if ((this.PageState != FormStateEnum.Normal))
             {
             }
             else
             {
-                CurrentItem = this.PageProvider.MainProvider.DataProvider.SelectItem(this.PageNumber, PROJETO.DataProviders.FormPositioningEnum.Current);
+                CurrentItem = this.PageProvider.MainProvider.DataProvider.SelectItem(this.PageNumber, PROJETO.DataProviders.FormPositioningEnum.Absolute);
             }
             if ((EnableValidation == true))
             {
@@ -352,7 +352,7 @@ namespace PROJETO.DataPages
             {
             }
             if (((this.PageInsert == false) 
-                        && (this.PageState == FormStateEnum.View)))
+                        && (this.PageState == FormStateEnum.Normal)))
             {
                 this.DisableEnableContros(false);
             }

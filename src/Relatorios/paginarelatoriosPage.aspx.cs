@@ -251,18 +251,18 @@ namespace PROJETO.DataPages
         {
             PROJETO.DataProviders.GeneralDataProviderItem ret = this.PageProvider.GetDataProviderItem(this.DataProvider);
             
-            if ((this.PageState != PROJETO.DataProviders.FormStateEnum.ReadOnly))
+            if ((this.PageState != FormStateEnum.Normal))
             {
             }
             else
             {
-                ret = this.PageProvider.MainProvider.DataProvider.SelectItem(this.PageNumber, FormPositioningEnum.Relative);
+                ret = this.PageProvider.MainProvider.DataProvider.SelectItem(this.PageNumber, FormPositioningEnum.Absolute);
             }
             
             if (EnableValidation)
             {
                 this.InitializeAlias(ret);
-                if ((this.PageState == PROJETO.DataProviders.FormStateEnum.Insert))
+                if ((this.PageState == FormStateEnum.Insert))
                 {
                     this.FillAuxiliarTables();
                 }
@@ -288,7 +288,7 @@ namespace PROJETO.DataPages
         public override void ClearFields(bool ShouldClearFields)
         {
             if (((this.PageInsert == false) 
-                        && (this.PageState == PROJETO.DataProviders.FormStateEnum.ReadOnly)))
+                        && (this.PageState == FormStateEnum.Normal)))
                 this.DisableEnableContros(false);
             else
                 this.DisableEnableContros(true);

@@ -1351,11 +1351,11 @@ public class PainelPage : GeneralDataPage, IRequiresSessionState
         switch (dataType)
         {
           case "Binary": return FieldType.Binary;
-          case "Boolean": return FieldType.Bool;
+          case "Boolean": return FieldType.Boolean;
           case "DateTime": return FieldType.DateTime;
-          case "Decimal": case "Double": return FieldType.Float;
+          case "Decimal": case "Double": return FieldType.Numeric;
           case "Int32": return FieldType.Int32;
-          case "Int64": case "Long": return FieldType.Int64;
+          case "Int64": case "Long": return FieldType.Long;
           case "Memo": return FieldType.Memo;
           default: return FieldType.Object;
         }
@@ -1489,7 +1489,7 @@ public class PainelPage : GeneralDataPage, IRequiresSessionState
          GetGridProvider(grid).DataProvider.OrderBy = sortexpr.Remove(sortexpr.Length - 2);
 
       }
-      grid.DataSource = GetGridProvider(grid).DataProvider.SelectItems(grid.CurrentPageIndex,grid.PageSize, ref RecordCount);
+      grid.DataSource = GetGridProvider(grid).DataProvider.SelectItems(grid.CurrentPageIndex,grid.PageSize, out RecordCount);
       grid.VirtualItemCount = RecordCount;
    }
 	

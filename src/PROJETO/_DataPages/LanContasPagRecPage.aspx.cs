@@ -187,7 +187,7 @@ namespace PROJETO.DataPages
 				{
 					if(!string.IsNullOrEmpty(this.ParamIdLanc))
 					{
-						this.PageProvider.MainProvider.DataProvider.StartFilter = this.Dao.PoeColAspas("LANC_ID") + " = " + this.Dao.ToSql(this.ParamIdLanc.ToString(), COMPONENTS.Data.FieldType.Long_Integer, true);
+						this.PageProvider.MainProvider.DataProvider.StartFilter = this.Dao.PoeColAspas("LANC_ID") + " = " + this.Dao.ToSql(this.ParamIdLanc.ToString(), COMPONENTS.Data.FieldType.Long, true);
 					}
 					else
 					{
@@ -329,13 +329,13 @@ namespace PROJETO.DataPages
             }
             else
             {
-                MainProviderNewItem = this.PageProvider.MainProvider.DataProvider.SelectItem(this.PageNumber, DataProviders.FormPositioningEnum.CURRENT);
+                MainProviderNewItem = this.PageProvider.MainProvider.DataProvider.SelectItem(this.PageNumber, DataProviders.FormPositioningEnum.Absolute);
             }
 
             if (EnableValidation)
             {
                 this.InitializeAlias(MainProviderNewItem);
-                if (this.PageState == FormStateEnum.DirectInsertExecution)
+                if (this.PageState == FormStateEnum.Insert)
                 {
                     this.FillAuxiliarTables();
                 }

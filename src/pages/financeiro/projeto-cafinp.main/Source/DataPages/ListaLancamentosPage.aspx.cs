@@ -4,7 +4,7 @@ namespace PROJETO.DataPages {
     using PROJETO;
     using PROJETO.DataPages;
     using PROJETO.DataProviders;
-    using PROJETO.EnvironmentVariable.bradator_cafinpi;
+    using TB_MES_REFERENCIA = PROJETO.EnvironmentVariable.bradator_cafinpi.TB_MES_REFERENCIA;
     using System;
     using System.Collections;
     using System.Collections.Generic;
@@ -186,7 +186,7 @@ namespace PROJETO.DataPages {
         }
         
         public override void UpdateItemFromControl(PROJETO.DataProviders.GeneralDataProviderItem Item) {
-            if (((this.PageState != FormStateEnum.RecordView) 
+            if (((this.PageState != FormStateEnum.Normal) 
                         && (this.IsPostBack == true))) {
             }
             this.InitializeAlias(Item);
@@ -194,14 +194,14 @@ namespace PROJETO.DataPages {
         
         public override PROJETO.DataProviders.GeneralDataProviderItem LoadItemFromControl(bool EnableValidation) {
             PROJETO.DataProviders.GeneralDataProviderItem Item = this.PageProvider.GetDataProviderItem(this.DataProvider);
-            if ((this.PageState != FormStateEnum.RecordView)) {
+            if ((this.PageState != FormStateEnum.Normal)) {
             }
             else {
-                Item = this.PageProvider.MainProvider.DataProvider.SelectItem(this.PageNumber, FormPositioningEnum.SameAbsoluteRow);
+                Item = this.PageProvider.MainProvider.DataProvider.SelectItem(this.PageNumber, FormPositioningEnum.Absolute);
             }
             if ((EnableValidation == true)) {
                 this.InitializeAlias(Item);
-                if ((this.PageState == FormStateEnum.RecordInsert)) {
+                if ((this.PageState == FormStateEnum.Insert)) {
                     this.FillAuxiliarTables();
                 }
                 this.PageProvider.Validate(Item);
@@ -225,7 +225,7 @@ namespace PROJETO.DataPages {
             if (ShouldClearFields) {
             }
             if (((this.PageInsert != true) 
-                        && (this.PageState == FormStateEnum.RecordView))) {
+                        && (this.PageState == FormStateEnum.Normal))) {
                 this.DisableEnableContros(false);
             }
             else {
@@ -541,7 +541,7 @@ namespace PROJETO.DataPages {
                         keys[key] = dataItem.GetDataKeyValue(key);
                     }
                     COMPONENTS.Data.FieldBase gridField = theProvider.DataProvider.GetFieldByName(gridFields, key);
-                    FieldType fieldType = ((gridField != null) ? gridField.FieldType : FieldType.Undefined);
+                    FieldType fieldType = ((gridField != null) ? gridField.FieldType : FieldType.Object);
                     if ((theProvider.DataProvider.Item.GetFieldAliasByFieldName(key) != "")) {
                         sqlCondition = (sqlCondition 
                                     + (this.Dao.PoeColAspas(key) 
@@ -689,7 +689,7 @@ namespace PROJETO.DataPages {
                 case "Double":
                     return COMPONENTS.Data.FieldType.Numeric;
                 case "Int32":
-                    return COMPONENTS.Data.FieldType.Integer;
+                    return COMPONENTS.Data.FieldType.Int32;
                 case "Int64":
                     return COMPONENTS.Data.FieldType.Long;
                 case "Long":
@@ -697,7 +697,7 @@ namespace PROJETO.DataPages {
                 case "Memo":
                     return COMPONENTS.Data.FieldType.Memo;
                 default:
-                    return COMPONENTS.Data.FieldType.Char;
+                    return COMPONENTS.Data.FieldType.Object;
             }
         }
         
@@ -903,7 +903,7 @@ namespace PROJETO.DataPages {
             else {
                 Grid.DataSource = null;
                 Grid.Rebind();
-                this.PageShow(FormPositioningEnum.SameAbsoluteRow, true, false, false);
+                this.PageShow(FormPositioningEnum.Absolute, true, false, false);
             }
         }
         
@@ -918,7 +918,7 @@ namespace PROJETO.DataPages {
                 this.PageErrors.Add(this.GetGridProvider(Grid).PageErrors);
             }
             else {
-                this.PageShow(FormPositioningEnum.SameAbsoluteRow, true, false, false);
+                this.PageShow(FormPositioningEnum.Absolute, true, false, false);
             }
         }
         
@@ -930,7 +930,7 @@ namespace PROJETO.DataPages {
                 this.PageErrors.Add(this.GetGridProvider(Grid).PageErrors);
             }
             else {
-                this.PageShow(FormPositioningEnum.SameAbsoluteRow, true, false, false);
+                this.PageShow(FormPositioningEnum.Absolute, true, false, false);
             }
         }
         
@@ -1010,11 +1010,11 @@ namespace PROJETO.DataPages {
                     try {
                     if (GetGridProvider(Grid).DataProvider.FiltroAtual != null && GetGridProvider(Grid).DataProvider.FiltroAtual.Trim().Length > 0)
                     {
-                        GetGridProvider(Grid).DataProvider.FiltroAtual = "(" + GetGridProvider(Grid).DataProvider.FiltroAtual + ") AND ((" + this.Dao.PoeColAspas("mesReferencia") + " = " + this.Dao.ToSql("" + TB_MES_REFERENCIA.mesReferencia + "", FieldType.Integer, true) + " ) and " + this.Dao.PoeColAspas("anoReferencia") + " = " + this.Dao.ToSql("" + TB_MES_REFERENCIA.anoReferencia + "", FieldType.Integer, true) + ")";
+                        GetGridProvider(Grid).DataProvider.FiltroAtual = "(" + GetGridProvider(Grid).DataProvider.FiltroAtual + ") AND ((" + this.Dao.PoeColAspas("mesReferencia") + " = " + this.Dao.ToSql("" + TB_MES_REFERENCIA.mesReferencia + "", FieldType.Int32, true) + " ) and " + this.Dao.PoeColAspas("anoReferencia") + " = " + this.Dao.ToSql("" + TB_MES_REFERENCIA.anoReferencia + "", FieldType.Int32, true) + ")";
                     }
                     else
                     {
-                    GetGridProvider(Grid).DataProvider.FiltroAtual = "(" + "" + this.Dao.PoeColAspas("mesReferencia") + " = " + this.Dao.ToSql("" + TB_MES_REFERENCIA.mesReferencia + "", FieldType.Integer, true) + " ) and " + this.Dao.PoeColAspas("anoReferencia") + " = " + this.Dao.ToSql("" + TB_MES_REFERENCIA.anoReferencia + "", FieldType.Integer, true) +"";
+                    GetGridProvider(Grid).DataProvider.FiltroAtual = "(" + "" + this.Dao.PoeColAspas("mesReferencia") + " = " + this.Dao.ToSql("" + TB_MES_REFERENCIA.mesReferencia + "", FieldType.Int32, true) + " ) and " + this.Dao.PoeColAspas("anoReferencia") + " = " + this.Dao.ToSql("" + TB_MES_REFERENCIA.anoReferencia + "", FieldType.Int32, true) +"";
                     }
                 }
                 catch (Exception ex) {

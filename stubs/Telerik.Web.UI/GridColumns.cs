@@ -1,0 +1,547 @@
+// Stand-in for Telerik UI for ASP.NET AJAX (Telerik.Web.UI), which is not available.
+// Written from the callers in src/: plain HTML, ordinary full postbacks, no client framework.
+// This file: RadGrid's enums, columns, column collection, sort expressions, filter menu and settings.
+
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.ComponentModel.Design.Serialization;
+using System.Globalization;
+using System.Reflection;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+namespace Telerik.Web.UI
+{
+    public enum GridKnownFunction
+    {
+        NoFilter = 0,
+        Contains,
+        DoesNotContain,
+        StartsWith,
+        EndsWith,
+        EqualTo,
+        NotEqualTo,
+        GreaterThan,
+        LessThan,
+        GreaterThanOrEqualTo,
+        LessThanOrEqualTo,
+        Between,
+        NotBetween,
+        IsEmpty,
+        NotIsEmpty,
+        IsNull,
+        NotIsNull,
+        Custom
+    }
+
+    public enum GridCommandItemDisplay
+    {
+        None,
+        Top,
+        Bottom,
+        TopAndBottom
+    }
+
+    public enum GridSortOrder
+    {
+        None,
+        Ascending,
+        Descending
+    }
+
+    public enum GridItemType
+    {
+        Header,
+        FilteringItem,
+        Item,
+        AlternatingItem,
+        EditItem,
+        Pager
+    }
+
+    public class GridSortExpression
+    {
+        public GridSortExpression()
+        {
+            FieldName = "";
+        }
+
+        public GridSortExpression(string fieldName, GridSortOrder sortOrder)
+        {
+            FieldName = fieldName ?? "";
+            SortOrder = sortOrder;
+        }
+
+        public string FieldName { get; set; }
+
+        public GridSortOrder SortOrder { get; set; }
+
+        public string SortOrderAsString()
+        {
+            return SortOrder == GridSortOrder.Descending ? "DESC" : "ASC";
+        }
+
+        public override string ToString()
+        {
+            return FieldName + " " + SortOrderAsString();
+        }
+    }
+
+    public class GridSortExpressionCollection : IEnumerable
+    {
+        private readonly List<GridSortExpression> list = new List<GridSortExpression>();
+
+        public int Count
+        {
+            get { return list.Count; }
+        }
+
+        public GridSortExpression this[int index]
+        {
+            get { return list[index]; }
+        }
+
+        public void Add(GridSortExpression expression)
+        {
+            list.Add(expression);
+        }
+
+        public void Clear()
+        {
+            list.Clear();
+        }
+
+        public GridSortExpression FindByFieldName(string fieldName)
+        {
+            return list.Find(e => string.Equals(e.FieldName, fieldName, StringComparison.OrdinalIgnoreCase));
+        }
+
+        public IEnumerator GetEnumerator()
+        {
+            return list.GetEnumerator();
+        }
+    }
+
+    public class GridExportSettings
+    {
+        public bool IgnorePaging { get; set; }
+
+        public bool OpenInNewWindow { get; set; }
+
+        public bool ExportOnlyData { get; set; }
+
+        public string FileName { get; set; }
+    }
+
+    public class RadMenuItem
+    {
+        public RadMenuItem()
+            : this("", "")
+        {
+        }
+
+        public RadMenuItem(string text, string value)
+        {
+            Text = text;
+            Value = value;
+        }
+
+        public string Text { get; set; }
+
+        public string Value { get; set; }
+    }
+
+    public class RadMenuItemCollection : List<RadMenuItem>
+    {
+    }
+
+    /// <summary>The filter functions offered in the grid's filter row; starts with every GridKnownFunction but Custom.</summary>
+    public class GridFilterMenu
+    {
+        private readonly RadMenuItemCollection items = new RadMenuItemCollection();
+
+        public GridFilterMenu()
+        {
+            foreach (GridKnownFunction function in Enum.GetValues(typeof(GridKnownFunction)))
+            {
+                if (function != GridKnownFunction.Custom)
+                {
+                    items.Add(new RadMenuItem(function.ToString(), function.ToString()));
+                }
+            }
+        }
+
+        public RadMenuItemCollection Items
+        {
+            get { return items; }
+        }
+    }
+
+    /// <summary>Lets markup write DataType="System.Double".</summary>
+    public class GridDataTypeConverter : TypeConverter
+    {
+        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
+        {
+            return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
+        }
+
+        public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+        {
+            return destinationType == typeof(InstanceDescriptor) || destinationType == typeof(string)
+                || base.CanConvertTo(context, destinationType);
+        }
+
+        public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
+        {
+            string name = value as string;
+            if (name == null)
+            {
+                return base.ConvertFrom(context, culture, value);
+            }
+            name = name.Trim();
+            if (name.Length == 0)
+            {
+                return typeof(string);
+            }
+            Type type = Type.GetType(name, false, true) ?? Type.GetType("System." + name, false, true);
+            if (type == null)
+            {
+                throw new FormatException("Unknown type name: " + name);
+            }
+            return type;
+        }
+
+        public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
+        {
+            Type type = value as Type;
+            if (type != null && destinationType == typeof(string))
+            {
+                return type.FullName;
+            }
+            if (type != null && destinationType == typeof(InstanceDescriptor))
+            {
+                MethodInfo getType = typeof(Type).GetMethod("GetType", new[] { typeof(string) });
+                string name = type.Assembly == typeof(object).Assembly ? type.FullName : type.AssemblyQualifiedName;
+                return new InstanceDescriptor(getType, new object[] { name });
+            }
+            return base.ConvertTo(context, culture, value, destinationType);
+        }
+    }
+
+    public class GridColumn
+    {
+        private readonly TableItemStyle headerStyle = new TableItemStyle();
+        private readonly TableItemStyle itemStyle = new TableItemStyle();
+        private readonly TableItemStyle footerStyle = new TableItemStyle();
+        private string uniqueName;
+
+        public GridColumn()
+        {
+            Visible = true;
+            Display = true;
+            AllowFiltering = true;
+            AllowSorting = true;
+            ShowFilterIcon = true;
+            DataType = typeof(string);
+            CurrentFilterValue = "";
+            HeaderText = "";
+            DataField = "";
+            SortExpression = "";
+            DataFormatString = "";
+        }
+
+        public GridTableView Owner { get; internal set; }
+
+        public string UniqueName
+        {
+            get { return string.IsNullOrEmpty(uniqueName) ? DataField : uniqueName; }
+            set { uniqueName = value; }
+        }
+
+        public string HeaderText { get; set; }
+
+        public string DataField { get; set; }
+
+        public string SortExpression { get; set; }
+
+        public string DataFormatString { get; set; }
+
+        [TypeConverter(typeof(GridDataTypeConverter))]
+        public Type DataType { get; set; }
+
+        public bool Visible { get; set; }
+
+        public bool Display { get; set; }
+
+        public bool AllowFiltering { get; set; }
+
+        public bool AllowSorting { get; set; }
+
+        public bool ShowFilterIcon { get; set; }
+
+        public bool AutoPostBackOnFilter { get; set; }
+
+        public string FilterControlAltText { get; set; }
+
+        public Unit FilterControlWidth { get; set; }
+
+        public GridKnownFunction CurrentFilterFunction { get; set; }
+
+        public string CurrentFilterValue { get; set; }
+
+        public virtual string ColumnType
+        {
+            get { return GetType().Name; }
+        }
+
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        public TableItemStyle HeaderStyle
+        {
+            get { return headerStyle; }
+        }
+
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        public TableItemStyle ItemStyle
+        {
+            get { return itemStyle; }
+        }
+
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        public TableItemStyle FooterStyle
+        {
+            get { return footerStyle; }
+        }
+
+        /// <summary>The field used in the sort link; empty when the column cannot sort.</summary>
+        internal string SortField
+        {
+            get { return string.IsNullOrEmpty(SortExpression) ? DataField : SortExpression; }
+        }
+    }
+
+    public class GridEditableColumn : GridColumn
+    {
+        public bool ReadOnly { get; set; }
+
+        public string GetActiveDataField()
+        {
+            return DataField;
+        }
+    }
+
+    public class GridBoundColumn : GridEditableColumn
+    {
+        public GridBoundColumn()
+        {
+            HtmlEncode = true;
+        }
+
+        public bool HtmlEncode { get; set; }
+
+        public bool ConvertEmptyStringToNull { get; set; }
+
+        public int MaxLength { get; set; }
+
+        public string EmptyDataText { get; set; }
+    }
+
+    public class GridDateTimeColumn : GridBoundColumn
+    {
+        public GridDateTimeColumn()
+        {
+            DataType = typeof(DateTime);
+        }
+
+        public string PickerType { get; set; }
+    }
+
+    public class GridNumericColumn : GridBoundColumn
+    {
+        public GridNumericColumn()
+        {
+            DataType = typeof(double);
+        }
+    }
+
+    public class GridButtonColumn : GridColumn
+    {
+        public GridButtonColumn()
+        {
+            ButtonType = "LinkButton";
+            CommandName = "";
+            Text = "";
+        }
+
+        public string CommandName { get; set; }
+
+        public string CommandArgument { get; set; }
+
+        public string Text { get; set; }
+
+        public string ButtonType { get; set; }
+
+        public string ConfirmText { get; set; }
+
+        public string ImageUrl { get; set; }
+    }
+
+    public class GridEditCommandColumn : GridColumn
+    {
+        public GridEditCommandColumn()
+        {
+            EditText = "Editar";
+            UpdateText = "Salvar";
+            CancelText = "Cancelar";
+            InsertText = "Inserir";
+            ButtonType = "LinkButton";
+        }
+
+        public string EditText { get; set; }
+
+        public string UpdateText { get; set; }
+
+        public string CancelText { get; set; }
+
+        public string InsertText { get; set; }
+
+        public string ButtonType { get; set; }
+    }
+
+    /// <summary>The grid's columns, in markup order. Filled by the markup parser through Add.</summary>
+    public class GridColumnCollection : IList
+    {
+        private readonly List<GridColumn> list = new List<GridColumn>();
+        private readonly GridTableView owner;
+
+        public GridColumnCollection(GridTableView owner)
+        {
+            this.owner = owner;
+        }
+
+        public GridColumn this[int index]
+        {
+            get { return list[index]; }
+        }
+
+        public int Count
+        {
+            get { return list.Count; }
+        }
+
+        public void Add(GridColumn column)
+        {
+            if (column == null)
+            {
+                throw new ArgumentNullException("column");
+            }
+            column.Owner = owner;
+            list.Add(column);
+        }
+
+        public void Insert(int index, GridColumn column)
+        {
+            column.Owner = owner;
+            list.Insert(index, column);
+        }
+
+        public void Remove(GridColumn column)
+        {
+            list.Remove(column);
+        }
+
+        public void RemoveAt(int index)
+        {
+            list.RemoveAt(index);
+        }
+
+        public void Clear()
+        {
+            list.Clear();
+        }
+
+        public int IndexOf(GridColumn column)
+        {
+            return list.IndexOf(column);
+        }
+
+        public GridColumn FindByUniqueName(string uniqueName)
+        {
+            return list.Find(c => string.Equals(c.UniqueName, uniqueName, StringComparison.Ordinal))
+                ?? list.Find(c => string.Equals(c.UniqueName, uniqueName, StringComparison.OrdinalIgnoreCase));
+        }
+
+        public GridColumn FindByUniqueNameSafe(string uniqueName)
+        {
+            return FindByUniqueName(uniqueName);
+        }
+
+        public GridColumn FindByDataField(string dataField)
+        {
+            return list.Find(c => string.Equals(c.DataField, dataField, StringComparison.OrdinalIgnoreCase));
+        }
+
+        public IEnumerator GetEnumerator()
+        {
+            return list.GetEnumerator();
+        }
+
+        object IList.this[int index]
+        {
+            get { return list[index]; }
+            set { list[index] = (GridColumn)value; }
+        }
+
+        bool IList.IsFixedSize
+        {
+            get { return false; }
+        }
+
+        bool IList.IsReadOnly
+        {
+            get { return false; }
+        }
+
+        bool ICollection.IsSynchronized
+        {
+            get { return false; }
+        }
+
+        object ICollection.SyncRoot
+        {
+            get { return this; }
+        }
+
+        int IList.Add(object value)
+        {
+            Add((GridColumn)value);
+            return list.Count - 1;
+        }
+
+        bool IList.Contains(object value)
+        {
+            return list.Contains(value as GridColumn);
+        }
+
+        int IList.IndexOf(object value)
+        {
+            return list.IndexOf(value as GridColumn);
+        }
+
+        void IList.Insert(int index, object value)
+        {
+            Insert(index, (GridColumn)value);
+        }
+
+        void IList.Remove(object value)
+        {
+            list.Remove(value as GridColumn);
+        }
+
+        void ICollection.CopyTo(Array array, int index)
+        {
+            ((ICollection)list).CopyTo(array, index);
+        }
+    }
+}
