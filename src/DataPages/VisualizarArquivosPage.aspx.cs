@@ -18,7 +18,7 @@ namespace PROJETO.DataPages
         
         protected global::Telerik.Web.UI.RadTextBox RadTextBox1;
         
-        protected global::System.Web.UI.HtmlControls.HtmlIframe IFrame1;
+        protected global::System.Web.UI.HtmlControls.HtmlGenericControl IFrame1;
         
         protected global::Telerik.Web.UI.RadTextBox RadTextBox2;
         
