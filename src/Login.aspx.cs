@@ -15,7 +15,11 @@ namespace PROJETO
 #pragma warning disable 618
             if (FormsAuthentication.Authenticate(Usuario.Text, Senha.Text))
 #pragma warning restore 618
-                FormsAuthentication.RedirectFromLoginPage(Usuario.Text, false);
+            {
+                // Mono's RedirectFromLoginPage ignores defaultUrl (it falls back to index.aspx): go to ReturnUrl or the dashboard.
+                FormsAuthentication.SetAuthCookie(Usuario.Text, false);
+                Response.Redirect(Request.QueryString["ReturnUrl"] ?? Utility.StartPageName, false);
+            }
             else
                 Mensagem.Text = "Usuário ou senha inválidos.";
         }

@@ -16,7 +16,7 @@ namespace Telerik.Web.UI
 {
     /// <summary>
     /// A data grid. Binds when Rebind() is called or, if nothing bound it during the request, in OnPreRender
-    /// (raising NeedDataSource when DataSource is null). Postback arguments (__EVENTARGUMENT, target = UniqueID):
+    /// (raising NeedDataSource when DataSource is null); after a custom row command it shows the rows kept in view state. Postback arguments (__EVENTARGUMENT, target = UniqueID):
     /// Sort$field, Page$index, Filter$columnUniqueName, Cmd$commandName$itemIndex.
     /// </summary>
     [ParseChildren(true)]
@@ -601,7 +601,13 @@ namespace Telerik.Web.UI
                     HandleFilter(argument);
                     break;
                 case "Cmd":
-                    HandleRowCommand(argument);
+                    if (!HandleRowCommand(argument) && bindCount == bindsBefore)
+                    {
+                        // A custom command (a button column's own CommandName) does not rebind, as in Telerik:
+                        // the grid shows the rows it restored from its view state.
+                        boundThisRequest = true;
+                        return;
+                    }
                     break;
                 default:
                     return;
@@ -677,25 +683,32 @@ namespace Telerik.Web.UI
             CurrentPageIndex = 0;
         }
 
-        private void HandleRowCommand(string argument)
+        private static readonly string[] RebindingCommands = { "Delete", "Update", "Insert", "PerformInsert", "Edit", "Cancel", "InitInsert", "ExpandCollapse", "RebindGrid" };
+
+        /// <summary>Raises a row's command; returns whether the grid rebinds after it (built-in commands do, custom ones don't).</summary>
+        private bool HandleRowCommand(string argument)
         {
             int separator = argument.LastIndexOf('$');
             int index;
             if (separator < 0 || !int.TryParse(argument.Substring(separator + 1), NumberStyles.Integer, CultureInfo.InvariantCulture, out index))
             {
-                return;
+                return true;
             }
             string name = argument.Substring(0, separator);
             if (index < 0 || index >= masterTableView.Items.Count)
             {
-                return;
+                return true;
             }
             GridDataItem item = masterTableView.Items[index];
             GridCommandEventArgs args = new GridCommandEventArgs(item, this, name, "");
             OnItemCommand(args);
+            if (Array.IndexOf(RebindingCommands, name) < 0)
+            {
+                return false;
+            }
             if (args.Canceled)
             {
-                return;
+                return true;
             }
             switch (name)
             {
@@ -710,6 +723,7 @@ namespace Telerik.Web.UI
                     RaiseCommand(EventInsertCommand, args);
                     break;
             }
+            return true;
         }
 
         /// <summary>Form field of a column's filter value: UniqueID + "$FV$" + column UniqueName.</summary>
