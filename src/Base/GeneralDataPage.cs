@@ -135,13 +135,9 @@ namespace PROJETO.DataPages
             return Values;
         }
 
+        // Commands that other windows of the larger program send to a page; none of this module's windows sends one.
         public void ExecuteLocalCommandRequest(string CommandName, string TargetName, string[] Parameters)
         {
-            if (CommandName == "Refresh")
-            {
-                PageShow(FormPositioningEnum.Absolute);
-                GridRebind();
-            }
         }
 
         // Marks the control for the client script's masks (see Mask.SetMask).

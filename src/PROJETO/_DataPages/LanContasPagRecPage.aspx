@@ -48,7 +48,6 @@
                        <telerik:RadComboBox ID="ComboBox7" runat="server" OnItemsRequested="___ComboBox7_OnItemsRequested" /></p>
                 </div>
                 <p>
-                    <telerik:RadButton ID="Button22" runat="server" Text="Voltar" Visible="false" />
                     <telerik:RadButton ID="Button24" runat="server" Text="Gerar" OnClick="___Button24_OnClick" />
                 </p>
             </telerik:RadAjaxPanel>
