@@ -14,9 +14,7 @@ public class DashboardTests
     public DashboardTests(Site site)
     {
         this.site = site;
-        var open = site.Sql("bradator_cafinpi", "SELECT mesReferencia || '|' || anoReferencia FROM TB_MES_REFERENCIA;").Split('|');
-        month = int.Parse(open[0]);
-        year = int.Parse(open[1]);
+        (month, year) = site.OpenMonth();
         site.Sql("bradator_cafinpi", "DELETE FROM TB_LANCAMENTO;");
     }
 

@@ -17,9 +17,7 @@ public class EntryListTests
     public EntryListTests(Site site)
     {
         this.site = site;
-        var open = site.Sql("bradator_cafinpi", "SELECT mesReferencia || '|' || anoReferencia FROM TB_MES_REFERENCIA;").Split('|');
-        month = int.Parse(open[0]);
-        year = int.Parse(open[1]);
+        (month, year) = site.OpenMonth();
         var sql = new StringBuilder("DELETE FROM TB_LANCAMENTO;");
         string[] types = { "Receita", "Despesa", "Transferência" };
         for (int i = 1; i <= 12; i++)

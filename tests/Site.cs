@@ -69,6 +69,13 @@ public class Site : IDisposable
         return output.Trim();
     }
 
+    // The open reference month (TB_MES_REFERENCIA) and its year.
+    public (int, int) OpenMonth()
+    {
+        var open = Sql("bradator_cafinpi", "SELECT mesReferencia || '|' || anoReferencia FROM TB_MES_REFERENCIA;").Split('|');
+        return (int.Parse(open[0]), int.Parse(open[1]));
+    }
+
     public void Dispose()
     {
         process.Kill(true);
