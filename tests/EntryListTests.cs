@@ -106,6 +106,9 @@ public class EntryListTests
         Filter(browser, "GridColumn2", "", "NoFilter");
         Filter(browser, "GridColumn13", "30", "LessThan");
         Assert.Equal("Lanc 02,Lanc 01", Rows(browser.Html));
+        // A text function on the numeric column matches the value's digits.
+        Filter(browser, "GridColumn13", "20", "Contains");
+        Assert.Equal("Lanc 12,Lanc 02", Rows(browser.Html));
         // No row after a filter: the header and the filter row stay, to change the filter.
         Filter(browser, "GridColumn4", "Nada", "StartsWith");
         Assert.Contains("Nenhum registro.", browser.Html);

@@ -29,7 +29,7 @@ namespace COMPONENTS.Data
         }
 
         // Turns a value written in the current culture into a SQL literal of the given type.
-        // Empty text is NULL; with NullIfInvalid, text that is not of the type is NULL too instead of an error.
+        // Empty text is NULL; text that is not of the type (a LIKE pattern, say) stays text, or is NULL with NullIfInvalid.
         public string ToSql(string value, FieldType type, bool NullIfInvalid)
         {
             if (value == null || value.Trim() == "") return "NULL";
@@ -40,8 +40,7 @@ namespace COMPONENTS.Data
             }
             catch (FormatException)
             {
-                if (NullIfInvalid) return "NULL";
-                throw;
+                return NullIfInvalid ? "NULL" : "'" + value.Replace("'", "''") + "'";
             }
             object parsed = field.GetValue();
             switch (type)

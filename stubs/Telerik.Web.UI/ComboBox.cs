@@ -12,16 +12,6 @@ namespace Telerik.Web.UI
 {
     public class RadComboBoxItem
     {
-        public RadComboBoxItem()
-            : this("", "")
-        {
-        }
-
-        public RadComboBoxItem(string text)
-            : this(text, text)
-        {
-        }
-
         public RadComboBoxItem(string text, string value)
         {
             Text = text ?? "";
@@ -31,8 +21,6 @@ namespace Telerik.Web.UI
         public string Text { get; set; }
 
         public string Value { get; set; }
-
-        public bool Selected { get; set; }
     }
 
     public class RadComboBoxItemCollection : List<RadComboBoxItem>
@@ -40,11 +28,6 @@ namespace Telerik.Web.UI
         public RadComboBoxItem FindItemByValue(string value)
         {
             return Find(item => item.Value == value);
-        }
-
-        public RadComboBoxItem FindItemByText(string text)
-        {
-            return Find(item => item.Text == text);
         }
     }
 
@@ -63,8 +46,6 @@ namespace Telerik.Web.UI
         public int NumberOfItems { get; set; }
 
         public string Text { get; set; }
-
-        public string Message { get; set; }
     }
 
     public delegate void RadComboBoxItemsRequestedEventHandler(object sender, RadComboBoxItemsRequestedEventArgs e);
@@ -76,7 +57,6 @@ namespace Telerik.Web.UI
     public class RadComboBox : WebControl, IPostBackDataHandler
     {
         private static readonly object EventItemsRequested = new object();
-        private static readonly object EventSelectedIndexChanged = new object();
         private readonly RadComboBoxItemCollection items = new RadComboBoxItemCollection();
 
         public RadComboBox() : base(HtmlTextWriterTag.Select)
@@ -130,54 +110,12 @@ namespace Telerik.Web.UI
             }
         }
 
-        public RadComboBoxItem SelectedItem
-        {
-            get
-            {
-                int index = SelectedIndex;
-                return index >= 0 ? items[index] : null;
-            }
-        }
-
-        public bool AllowCustomText { get; set; }
-
-        public bool EnableLoadOnDemand { get; set; }
-
-        public bool MarkFirstMatch { get; set; }
-
         public bool AutoPostBack { get; set; }
-
-        public string EmptyMessage
-        {
-            get { return (string)ViewState["EmptyMessage"] ?? ""; }
-            set { ViewState["EmptyMessage"] = value; }
-        }
 
         public event RadComboBoxItemsRequestedEventHandler ItemsRequested
         {
             add { Events.AddHandler(EventItemsRequested, value); }
             remove { Events.RemoveHandler(EventItemsRequested, value); }
-        }
-
-        public event EventHandler SelectedIndexChanged
-        {
-            add { Events.AddHandler(EventSelectedIndexChanged, value); }
-            remove { Events.RemoveHandler(EventSelectedIndexChanged, value); }
-        }
-
-        public RadComboBoxItem FindItemByValue(string value)
-        {
-            return items.FindItemByValue(value);
-        }
-
-        public RadComboBoxItem FindItemByText(string text)
-        {
-            return items.FindItemByText(text);
-        }
-
-        public void ClearSelection()
-        {
-            SelectedIndex = -1;
         }
 
         protected virtual void OnItemsRequested(RadComboBoxItemsRequestedEventArgs e)
@@ -218,7 +156,7 @@ namespace Telerik.Web.UI
         {
             string selected = SelectedValue;
             writer.WriteLine();
-            RenderOption(writer, "", EmptyMessage, false);
+            RenderOption(writer, "", "", false);
             bool found = false;
             foreach (RadComboBoxItem item in items)
             {
@@ -286,11 +224,6 @@ namespace Telerik.Web.UI
 
         void IPostBackDataHandler.RaisePostDataChangedEvent()
         {
-            EventHandler handler = (EventHandler)Events[EventSelectedIndexChanged];
-            if (handler != null)
-            {
-                handler(this, EventArgs.Empty);
-            }
         }
     }
 }

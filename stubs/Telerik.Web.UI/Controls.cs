@@ -53,8 +53,6 @@ namespace Telerik.Web.UI
 
         public string LoadingPanelID { get; set; }
 
-        public bool EnableAJAX { get; set; }
-
         protected override void RenderContents(HtmlTextWriter writer)
         {
             base.RenderContents(writer);
@@ -138,11 +136,7 @@ namespace Telerik.Web.UI
             set { ViewState["Text"] = value; }
         }
 
-        public string Value { get; set; }
-
         public string PageViewID { get; set; }
-
-        public bool Selected { get; set; }
 
         protected override void Render(HtmlTextWriter writer)
         {
@@ -172,8 +166,6 @@ namespace Telerik.Web.UI
         public RadPageView() : base(HtmlTextWriterTag.Div)
         {
         }
-
-        public bool Selected { get; set; }
     }
 
     /// <summary>Renders &lt;span id=ClientID&gt;Text&lt;/span&gt;; Text is written as given.</summary>
@@ -200,7 +192,6 @@ namespace Telerik.Web.UI
     public class RadButton : WebControl, IPostBackEventHandler
     {
         private static readonly object EventClick = new object();
-        private static readonly object EventCommand = new object();
 
         public RadButton() : base(HtmlTextWriterTag.Input)
         {
@@ -212,32 +203,10 @@ namespace Telerik.Web.UI
             set { ViewState["Text"] = value; }
         }
 
-        public string CommandName
-        {
-            get { return (string)ViewState["CommandName"] ?? ""; }
-            set { ViewState["CommandName"] = value; }
-        }
-
-        public string CommandArgument
-        {
-            get { return (string)ViewState["CommandArgument"] ?? ""; }
-            set { ViewState["CommandArgument"] = value; }
-        }
-
-        public bool CausesValidation { get; set; }
-
-        public string ValidationGroup { get; set; }
-
         public event EventHandler Click
         {
             add { Events.AddHandler(EventClick, value); }
             remove { Events.RemoveHandler(EventClick, value); }
-        }
-
-        public event CommandEventHandler Command
-        {
-            add { Events.AddHandler(EventCommand, value); }
-            remove { Events.RemoveHandler(EventCommand, value); }
         }
 
         protected virtual void OnClick(EventArgs e)
@@ -249,16 +218,6 @@ namespace Telerik.Web.UI
             }
         }
 
-        protected virtual void OnCommand(CommandEventArgs e)
-        {
-            CommandEventHandler handler = (CommandEventHandler)Events[EventCommand];
-            if (handler != null)
-            {
-                handler(this, e);
-            }
-            RaiseBubbleEvent(this, e);
-        }
-
         void IPostBackEventHandler.RaisePostBackEvent(string eventArgument)
         {
             RaisePostBackEvent(eventArgument);
@@ -267,7 +226,6 @@ namespace Telerik.Web.UI
         protected virtual void RaisePostBackEvent(string eventArgument)
         {
             OnClick(EventArgs.Empty);
-            OnCommand(new CommandEventArgs(CommandName, CommandArgument));
         }
 
         protected override void AddAttributesToRender(HtmlTextWriter writer)
@@ -282,8 +240,6 @@ namespace Telerik.Web.UI
     /// <summary>A text input whose posted value becomes Text.</summary>
     public class RadTextBox : WebControl, IPostBackDataHandler
     {
-        private static readonly object EventTextChanged = new object();
-
         public RadTextBox() : base(HtmlTextWriterTag.Input)
         {
         }
@@ -300,34 +256,14 @@ namespace Telerik.Web.UI
             set { ViewState["ReadOnly"] = value; }
         }
 
-        public int MaxLength { get; set; }
-
-        public string EmptyMessage { get; set; }
-
-        public TextBoxMode TextMode { get; set; }
-
-        public event EventHandler TextChanged
-        {
-            add { Events.AddHandler(EventTextChanged, value); }
-            remove { Events.RemoveHandler(EventTextChanged, value); }
-        }
-
         protected override void AddAttributesToRender(HtmlTextWriter writer)
         {
-            writer.AddAttribute(HtmlTextWriterAttribute.Type, TextMode == TextBoxMode.Password ? "password" : "text");
+            writer.AddAttribute(HtmlTextWriterAttribute.Type, "text");
             writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
             writer.AddAttribute(HtmlTextWriterAttribute.Value, Text);
-            if (MaxLength > 0)
-            {
-                writer.AddAttribute(HtmlTextWriterAttribute.Maxlength, MaxLength.ToString(CultureInfo.InvariantCulture));
-            }
             if (ReadOnly)
             {
                 writer.AddAttribute(HtmlTextWriterAttribute.ReadOnly, "readonly");
-            }
-            if (!string.IsNullOrEmpty(EmptyMessage))
-            {
-                writer.AddAttribute("placeholder", EmptyMessage);
             }
             base.AddAttributesToRender(writer);
         }
@@ -345,11 +281,6 @@ namespace Telerik.Web.UI
 
         void IPostBackDataHandler.RaisePostDataChangedEvent()
         {
-            EventHandler handler = (EventHandler)Events[EventTextChanged];
-            if (handler != null)
-            {
-                handler(this, EventArgs.Empty);
-            }
         }
     }
 
@@ -359,12 +290,6 @@ namespace Telerik.Web.UI
         public RadDateInput() : base(HtmlTextWriterTag.Input)
         {
         }
-
-        public string DateFormat { get; set; }
-
-        public string DisplayDateFormat { get; set; }
-
-        public string EmptyMessage { get; set; }
     }
 
     /// <summary>A date input (dd/MM/yyyy) whose posted text becomes SelectedDate.</summary>
@@ -372,7 +297,6 @@ namespace Telerik.Web.UI
     {
         private const string Format = "dd/MM/yyyy";
         private static readonly string[] ParseFormats = { "dd/MM/yyyy", "d/M/yyyy" };
-        private static readonly object EventSelectedDateChanged = new object();
         private readonly RadDateInput dateInput = new RadDateInput();
 
         public RadDatePicker() : base(HtmlTextWriterTag.Input)
@@ -395,24 +319,12 @@ namespace Telerik.Web.UI
             }
         }
 
-        public DateTime? DbSelectedDate
-        {
-            get { return SelectedDate; }
-            set { SelectedDate = value; }
-        }
-
         public RadDateInput DateInput
         {
             get { return dateInput; }
         }
 
-        public event EventHandler SelectedDateChanged
-        {
-            add { Events.AddHandler(EventSelectedDateChanged, value); }
-            remove { Events.RemoveHandler(EventSelectedDateChanged, value); }
-        }
-
-        public static DateTime? ParseDate(string text)
+        private static DateTime? ParseDate(string text)
         {
             DateTime date;
             if (!string.IsNullOrEmpty(text)
@@ -453,19 +365,12 @@ namespace Telerik.Web.UI
 
         void IPostBackDataHandler.RaisePostDataChangedEvent()
         {
-            EventHandler handler = (EventHandler)Events[EventSelectedDateChanged];
-            if (handler != null)
-            {
-                handler(this, EventArgs.Empty);
-            }
         }
     }
 
     /// <summary>A check box; Checked is a bool? (false by default).</summary>
     public class RadCheckBox : WebControl, IPostBackDataHandler
     {
-        private static readonly object EventCheckedChanged = new object();
-
         public RadCheckBox() : base(HtmlTextWriterTag.Input)
         {
         }
@@ -480,12 +385,6 @@ namespace Telerik.Web.UI
         {
             get { return (string)ViewState["Text"] ?? ""; }
             set { ViewState["Text"] = value; }
-        }
-
-        public event EventHandler CheckedChanged
-        {
-            add { Events.AddHandler(EventCheckedChanged, value); }
-            remove { Events.RemoveHandler(EventCheckedChanged, value); }
         }
 
         protected override void OnPreRender(EventArgs e)
@@ -530,11 +429,6 @@ namespace Telerik.Web.UI
 
         void IPostBackDataHandler.RaisePostDataChangedEvent()
         {
-            EventHandler handler = (EventHandler)Events[EventCheckedChanged];
-            if (handler != null)
-            {
-                handler(this, EventArgs.Empty);
-            }
         }
     }
 }

@@ -23,7 +23,7 @@ namespace Telerik.Web.UI
     [PersistChildren(false)]
     public class RadGrid : WebControl, INamingContainer, IPostBackEventHandler
     {
-        public const string NoRecordsText = "Nenhum registro.";
+        private const string NoRecordsText = "Nenhum registro.";
 
         private static readonly object EventNeedDataSource = new object();
         private static readonly object EventItemCreated = new object();
@@ -36,7 +36,7 @@ namespace Telerik.Web.UI
         private readonly GridTableView masterTableView;
         private readonly GridFilterMenu filterMenu = new GridFilterMenu();
         private readonly GridExportSettings exportSettings = new GridExportSettings();
-        private GridHeaderItem headerItem;
+        private GridItem headerItem;
         private GridFilteringItem filteringItem;
         private GridPagerItem pagerItem;
         private bool boundThisRequest;
@@ -45,7 +45,7 @@ namespace Telerik.Web.UI
 
         public RadGrid() : base(HtmlTextWriterTag.Div)
         {
-            masterTableView = new GridTableView(this);
+            masterTableView = new GridTableView();
             AllowSorting = false;
             ShowStatusBar = false;
         }
@@ -103,7 +103,7 @@ namespace Telerik.Web.UI
         }
 
         /// <summary>Number of pages: ceil(VirtualItemCount / PageSize), or from the bound row count when VirtualItemCount is 0.</summary>
-        public int PageCount
+        private int PageCount
         {
             get
             {
@@ -117,8 +117,6 @@ namespace Telerik.Web.UI
         public bool AllowSorting { get; set; }
 
         public bool AllowCustomPaging { get; set; }
-
-        public bool AutoGenerateColumns { get; set; }
 
         public bool ShowGroupPanel { get; set; }
 
@@ -274,7 +272,7 @@ namespace Telerik.Web.UI
             }
 
             masterTableView.Items.Clear();
-            headerItem = new GridHeaderItem(masterTableView);
+            headerItem = new GridItem(masterTableView, -1);
             RaiseCreatedAndBound(headerItem);
 
             filteringItem = null;
@@ -289,7 +287,6 @@ namespace Telerik.Web.UI
             {
                 object row = rows[i];
                 GridDataItem item = new GridDataItem(masterTableView, i);
-                item.DataItem = row;
                 foreach (string keyName in keyNames)
                 {
                     item.SetKeyValue(keyName, GetFieldValue(row, keyName));
@@ -395,12 +392,11 @@ namespace Telerik.Web.UI
                 }
                 object value = item.GetFieldValue(column.DataField);
                 string text = FormatValue(value, column.DataFormatString);
-                GridBoundColumn bound = column as GridBoundColumn;
                 if (text.Length == 0)
                 {
-                    text = bound != null && !string.IsNullOrEmpty(bound.EmptyDataText) ? bound.EmptyDataText : "&nbsp;";
+                    text = "&nbsp;";
                 }
-                else if (bound == null || bound.HtmlEncode)
+                else
                 {
                     text = HtmlText.Encode(text);
                 }
@@ -621,7 +617,7 @@ namespace Telerik.Web.UI
 
         private void HandleSort(string field)
         {
-            GridCommandEventArgs args = new GridCommandEventArgs(headerItem ?? new GridHeaderItem(masterTableView), this, "Sort", field);
+            GridCommandEventArgs args = new GridCommandEventArgs(headerItem ?? new GridItem(masterTableView, -1), "Sort", field);
             OnItemCommand(args);
             if (args.Canceled)
             {
@@ -645,7 +641,7 @@ namespace Telerik.Web.UI
             {
                 return;
             }
-            GridCommandEventArgs args = new GridCommandEventArgs(pagerItem ?? new GridPagerItem(masterTableView), this, "Page", index.ToString(CultureInfo.InvariantCulture));
+            GridCommandEventArgs args = new GridCommandEventArgs(pagerItem ?? new GridPagerItem(masterTableView), "Page", index.ToString(CultureInfo.InvariantCulture));
             OnItemCommand(args);
             if (!args.Canceled)
             {
@@ -668,7 +664,7 @@ namespace Telerik.Web.UI
             column.CurrentFilterValue = postedValue ?? oldValue ?? "";
 
             GridFilteringItem item = filteringItem ?? new GridFilteringItem(masterTableView);
-            GridCommandEventArgs args = new GridCommandEventArgs(item, this, "Filter", new Pair(function.ToString(), column.UniqueName));
+            GridCommandEventArgs args = new GridCommandEventArgs(item, "Filter", new Pair(function.ToString(), column.UniqueName));
             OnItemCommand(args);
             if (args.Canceled)
             {
@@ -700,7 +696,7 @@ namespace Telerik.Web.UI
                 return true;
             }
             GridDataItem item = masterTableView.Items[index];
-            GridCommandEventArgs args = new GridCommandEventArgs(item, this, name, "");
+            GridCommandEventArgs args = new GridCommandEventArgs(item, name, "");
             OnItemCommand(args);
             if (Array.IndexOf(RebindingCommands, name) < 0)
             {
@@ -727,13 +723,13 @@ namespace Telerik.Web.UI
         }
 
         /// <summary>Form field of a column's filter value: UniqueID + "$FV$" + column UniqueName.</summary>
-        public string FilterValueFieldName(GridColumn column)
+        private string FilterValueFieldName(GridColumn column)
         {
             return UniqueID + "$FV$" + column.UniqueName;
         }
 
         /// <summary>Form field of a column's filter function: UniqueID + "$FF$" + column UniqueName.</summary>
-        public string FilterFunctionFieldName(GridColumn column)
+        private string FilterFunctionFieldName(GridColumn column)
         {
             return UniqueID + "$FF$" + column.UniqueName;
         }
@@ -774,7 +770,7 @@ namespace Telerik.Web.UI
             List<GridColumn> visible = new List<GridColumn>();
             foreach (GridColumn column in masterTableView.Columns)
             {
-                if (column.Visible && column.Display)
+                if (column.Visible)
                 {
                     visible.Add(column);
                 }
@@ -811,8 +807,8 @@ namespace Telerik.Web.UI
                 column.HeaderStyle.AddAttributesToRender(writer);
                 writer.RenderBeginTag(HtmlTextWriterTag.Th);
                 string text = HtmlText.Encode(column.HeaderText ?? "");
-                string sortField = column.SortField;
-                bool sortable = AllowSorting && column.AllowSorting && !string.IsNullOrEmpty(sortField)
+                string sortField = column.DataField;
+                bool sortable = AllowSorting && !string.IsNullOrEmpty(sortField)
                     && !(column is GridButtonColumn) && !(column is GridEditCommandColumn);
                 if (sortable)
                 {
@@ -852,7 +848,7 @@ namespace Telerik.Web.UI
                     writer.AddAttribute(HtmlTextWriterAttribute.Class, cell.CssClass);
                 }
                 writer.RenderBeginTag(HtmlTextWriterTag.Td);
-                if (column is GridEditableColumn && column.AllowFiltering)
+                if (column is GridEditableColumn)
                 {
                     RenderFilterControls(writer, column);
                 }
@@ -872,10 +868,6 @@ namespace Telerik.Web.UI
             writer.AddAttribute(HtmlTextWriterAttribute.Name, FilterValueFieldName(column));
             writer.AddAttribute(HtmlTextWriterAttribute.Class, "rgFilterBox");
             writer.AddAttribute(HtmlTextWriterAttribute.Value, column.CurrentFilterValue ?? "");
-            if (!column.FilterControlWidth.IsEmpty)
-            {
-                writer.AddStyleAttribute(HtmlTextWriterStyle.Width, column.FilterControlWidth.ToString(CultureInfo.InvariantCulture));
-            }
             writer.RenderBeginTag(HtmlTextWriterTag.Input);
             writer.RenderEndTag();
 
@@ -886,8 +878,7 @@ namespace Telerik.Web.UI
             writer.WriteLine();
             foreach (RadMenuItem menuItem in filterMenu.Items)
             {
-                string text = string.IsNullOrEmpty(menuItem.Text) ? menuItem.Value : menuItem.Text;
-                HtmlText.WriteOption(writer, menuItem.Value, text, menuItem.Value == current);
+                HtmlText.WriteOption(writer, menuItem.Value, menuItem.Value, menuItem.Value == current);
             }
             writer.RenderEndTag();
 
@@ -907,7 +898,7 @@ namespace Telerik.Web.UI
                 writer.RenderBeginTag(HtmlTextWriterTag.Tr);
                 writer.AddAttribute(HtmlTextWriterAttribute.Colspan, Math.Max(1, columns.Count).ToString(CultureInfo.InvariantCulture));
                 writer.RenderBeginTag(HtmlTextWriterTag.Td);
-                writer.Write(HtmlText.Encode(string.IsNullOrEmpty(masterTableView.NoMasterRecordsText) ? NoRecordsText : masterTableView.NoMasterRecordsText));
+                writer.Write(HtmlText.Encode(NoRecordsText));
                 writer.RenderEndTag();
                 writer.RenderEndTag();
                 writer.WriteLine();
@@ -915,12 +906,12 @@ namespace Telerik.Web.UI
             }
             foreach (GridDataItem item in masterTableView.Items)
             {
-                if (!item.Display || !item.Visible)
+                if (!item.Visible)
                 {
                     continue;
                 }
                 string rowClass = item.ItemIndex % 2 == 0 ? "rgRow" : "rgAltRow";
-                writer.AddAttribute(HtmlTextWriterAttribute.Class, string.IsNullOrEmpty(item.CssClass) ? rowClass : rowClass + " " + item.CssClass);
+                writer.AddAttribute(HtmlTextWriterAttribute.Class, rowClass);
                 writer.RenderBeginTag(HtmlTextWriterTag.Tr);
                 foreach (GridColumn column in columns)
                 {
@@ -934,7 +925,6 @@ namespace Telerik.Web.UI
         private void RenderCell(HtmlTextWriter writer, GridDataItem item, GridColumn column)
         {
             TableCell cell = item[column.UniqueName];
-            column.ItemStyle.AddAttributesToRender(writer);
             if (!string.IsNullOrEmpty(cell.CssClass))
             {
                 writer.AddAttribute(HtmlTextWriterAttribute.Class, cell.CssClass);
@@ -945,10 +935,6 @@ namespace Telerik.Web.UI
             {
                 string text = string.IsNullOrEmpty(button.Text) ? button.CommandName : button.Text;
                 writer.AddAttribute(HtmlTextWriterAttribute.Href, PostBackHref("Cmd$" + button.CommandName + "$" + item.ItemIndex.ToString(CultureInfo.InvariantCulture)));
-                if (!string.IsNullOrEmpty(button.ConfirmText))
-                {
-                    writer.AddAttribute(HtmlTextWriterAttribute.Onclick, "return confirm('" + HttpUtility.JavaScriptStringEncode(button.ConfirmText) + "');");
-                }
                 writer.RenderBeginTag(HtmlTextWriterTag.A);
                 writer.Write(HtmlText.Encode(text));
                 writer.RenderEndTag();

@@ -32,16 +32,12 @@ namespace Telerik.Web.UI
         IsEmpty,
         NotIsEmpty,
         IsNull,
-        NotIsNull,
-        Custom
+        NotIsNull
     }
 
     public enum GridCommandItemDisplay
     {
-        None,
-        Top,
-        Bottom,
-        TopAndBottom
+        None
     }
 
     public enum GridSortOrder
@@ -51,23 +47,8 @@ namespace Telerik.Web.UI
         Descending
     }
 
-    public enum GridItemType
-    {
-        Header,
-        FilteringItem,
-        Item,
-        AlternatingItem,
-        EditItem,
-        Pager
-    }
-
     public class GridSortExpression
     {
-        public GridSortExpression()
-        {
-            FieldName = "";
-        }
-
         public GridSortExpression(string fieldName, GridSortOrder sortOrder)
         {
             FieldName = fieldName ?? "";
@@ -82,11 +63,6 @@ namespace Telerik.Web.UI
         {
             return SortOrder == GridSortOrder.Descending ? "DESC" : "ASC";
         }
-
-        public override string ToString()
-        {
-            return FieldName + " " + SortOrderAsString();
-        }
     }
 
     public class GridSortExpressionCollection : IEnumerable
@@ -96,11 +72,6 @@ namespace Telerik.Web.UI
         public int Count
         {
             get { return list.Count; }
-        }
-
-        public GridSortExpression this[int index]
-        {
-            get { return list[index]; }
         }
 
         public void Add(GridSortExpression expression)
@@ -129,26 +100,14 @@ namespace Telerik.Web.UI
         public bool IgnorePaging { get; set; }
 
         public bool OpenInNewWindow { get; set; }
-
-        public bool ExportOnlyData { get; set; }
-
-        public string FileName { get; set; }
     }
 
     public class RadMenuItem
     {
-        public RadMenuItem()
-            : this("", "")
+        public RadMenuItem(string value)
         {
-        }
-
-        public RadMenuItem(string text, string value)
-        {
-            Text = text;
             Value = value;
         }
-
-        public string Text { get; set; }
 
         public string Value { get; set; }
     }
@@ -157,7 +116,7 @@ namespace Telerik.Web.UI
     {
     }
 
-    /// <summary>The filter functions offered in the grid's filter row; starts with every GridKnownFunction but Custom.</summary>
+    /// <summary>The filter functions offered in the grid's filter row; starts with every GridKnownFunction.</summary>
     public class GridFilterMenu
     {
         private readonly RadMenuItemCollection items = new RadMenuItemCollection();
@@ -166,10 +125,7 @@ namespace Telerik.Web.UI
         {
             foreach (GridKnownFunction function in Enum.GetValues(typeof(GridKnownFunction)))
             {
-                if (function != GridKnownFunction.Custom)
-                {
-                    items.Add(new RadMenuItem(function.ToString(), function.ToString()));
-                }
+                items.Add(new RadMenuItem(function.ToString()));
             }
         }
 
@@ -233,26 +189,17 @@ namespace Telerik.Web.UI
     public class GridColumn
     {
         private readonly TableItemStyle headerStyle = new TableItemStyle();
-        private readonly TableItemStyle itemStyle = new TableItemStyle();
-        private readonly TableItemStyle footerStyle = new TableItemStyle();
         private string uniqueName;
 
         public GridColumn()
         {
             Visible = true;
-            Display = true;
-            AllowFiltering = true;
-            AllowSorting = true;
-            ShowFilterIcon = true;
             DataType = typeof(string);
             CurrentFilterValue = "";
             HeaderText = "";
             DataField = "";
-            SortExpression = "";
             DataFormatString = "";
         }
-
-        public GridTableView Owner { get; internal set; }
 
         public string UniqueName
         {
@@ -264,28 +211,12 @@ namespace Telerik.Web.UI
 
         public string DataField { get; set; }
 
-        public string SortExpression { get; set; }
-
         public string DataFormatString { get; set; }
 
         [TypeConverter(typeof(GridDataTypeConverter))]
         public Type DataType { get; set; }
 
         public bool Visible { get; set; }
-
-        public bool Display { get; set; }
-
-        public bool AllowFiltering { get; set; }
-
-        public bool AllowSorting { get; set; }
-
-        public bool ShowFilterIcon { get; set; }
-
-        public bool AutoPostBackOnFilter { get; set; }
-
-        public string FilterControlAltText { get; set; }
-
-        public Unit FilterControlWidth { get; set; }
 
         public GridKnownFunction CurrentFilterFunction { get; set; }
 
@@ -301,30 +232,10 @@ namespace Telerik.Web.UI
         {
             get { return headerStyle; }
         }
-
-        [PersistenceMode(PersistenceMode.InnerProperty)]
-        public TableItemStyle ItemStyle
-        {
-            get { return itemStyle; }
-        }
-
-        [PersistenceMode(PersistenceMode.InnerProperty)]
-        public TableItemStyle FooterStyle
-        {
-            get { return footerStyle; }
-        }
-
-        /// <summary>The field used in the sort link; empty when the column cannot sort.</summary>
-        internal string SortField
-        {
-            get { return string.IsNullOrEmpty(SortExpression) ? DataField : SortExpression; }
-        }
     }
 
     public class GridEditableColumn : GridColumn
     {
-        public bool ReadOnly { get; set; }
-
         public string GetActiveDataField()
         {
             return DataField;
@@ -333,18 +244,6 @@ namespace Telerik.Web.UI
 
     public class GridBoundColumn : GridEditableColumn
     {
-        public GridBoundColumn()
-        {
-            HtmlEncode = true;
-        }
-
-        public bool HtmlEncode { get; set; }
-
-        public bool ConvertEmptyStringToNull { get; set; }
-
-        public int MaxLength { get; set; }
-
-        public string EmptyDataText { get; set; }
     }
 
     public class GridDateTimeColumn : GridBoundColumn
@@ -353,72 +252,29 @@ namespace Telerik.Web.UI
         {
             DataType = typeof(DateTime);
         }
-
-        public string PickerType { get; set; }
-    }
-
-    public class GridNumericColumn : GridBoundColumn
-    {
-        public GridNumericColumn()
-        {
-            DataType = typeof(double);
-        }
     }
 
     public class GridButtonColumn : GridColumn
     {
         public GridButtonColumn()
         {
-            ButtonType = "LinkButton";
             CommandName = "";
             Text = "";
         }
 
         public string CommandName { get; set; }
 
-        public string CommandArgument { get; set; }
-
         public string Text { get; set; }
-
-        public string ButtonType { get; set; }
-
-        public string ConfirmText { get; set; }
-
-        public string ImageUrl { get; set; }
     }
 
     public class GridEditCommandColumn : GridColumn
     {
-        public GridEditCommandColumn()
-        {
-            EditText = "Editar";
-            UpdateText = "Salvar";
-            CancelText = "Cancelar";
-            InsertText = "Inserir";
-            ButtonType = "LinkButton";
-        }
-
-        public string EditText { get; set; }
-
-        public string UpdateText { get; set; }
-
-        public string CancelText { get; set; }
-
-        public string InsertText { get; set; }
-
-        public string ButtonType { get; set; }
     }
 
     /// <summary>The grid's columns, in markup order. Filled by the markup parser through Add.</summary>
     public class GridColumnCollection : IList
     {
         private readonly List<GridColumn> list = new List<GridColumn>();
-        private readonly GridTableView owner;
-
-        public GridColumnCollection(GridTableView owner)
-        {
-            this.owner = owner;
-        }
 
         public GridColumn this[int index]
         {
@@ -436,50 +292,13 @@ namespace Telerik.Web.UI
             {
                 throw new ArgumentNullException("column");
             }
-            column.Owner = owner;
             list.Add(column);
-        }
-
-        public void Insert(int index, GridColumn column)
-        {
-            column.Owner = owner;
-            list.Insert(index, column);
-        }
-
-        public void Remove(GridColumn column)
-        {
-            list.Remove(column);
-        }
-
-        public void RemoveAt(int index)
-        {
-            list.RemoveAt(index);
-        }
-
-        public void Clear()
-        {
-            list.Clear();
-        }
-
-        public int IndexOf(GridColumn column)
-        {
-            return list.IndexOf(column);
         }
 
         public GridColumn FindByUniqueName(string uniqueName)
         {
             return list.Find(c => string.Equals(c.UniqueName, uniqueName, StringComparison.Ordinal))
                 ?? list.Find(c => string.Equals(c.UniqueName, uniqueName, StringComparison.OrdinalIgnoreCase));
-        }
-
-        public GridColumn FindByUniqueNameSafe(string uniqueName)
-        {
-            return FindByUniqueName(uniqueName);
-        }
-
-        public GridColumn FindByDataField(string dataField)
-        {
-            return list.Find(c => string.Equals(c.DataField, dataField, StringComparison.OrdinalIgnoreCase));
         }
 
         public IEnumerator GetEnumerator()
@@ -531,12 +350,22 @@ namespace Telerik.Web.UI
 
         void IList.Insert(int index, object value)
         {
-            Insert(index, (GridColumn)value);
+            list.Insert(index, (GridColumn)value);
         }
 
         void IList.Remove(object value)
         {
             list.Remove(value as GridColumn);
+        }
+
+        void IList.RemoveAt(int index)
+        {
+            list.RemoveAt(index);
+        }
+
+        void IList.Clear()
+        {
+            list.Clear();
         }
 
         void ICollection.CopyTo(Array array, int index)

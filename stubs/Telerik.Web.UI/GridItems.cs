@@ -14,37 +14,19 @@ namespace Telerik.Web.UI
     /// <summary>One row of the grid. Items are not placed in the page's control tree; the grid renders them.</summary>
     public class GridItem : Control, INamingContainer
     {
-        public GridItem(GridTableView ownerTableView, GridItemType itemType, int itemIndex)
+        public GridItem(GridTableView ownerTableView, int itemIndex)
         {
             OwnerTableView = ownerTableView;
-            ItemType = itemType;
             ItemIndex = itemIndex;
-            Display = true;
         }
 
         public GridTableView OwnerTableView { get; private set; }
 
-        public GridItemType ItemType { get; private set; }
-
         public int ItemIndex { get; private set; }
-
-        public object DataItem { get; set; }
 
         public bool IsInEditMode { get; set; }
 
-        public bool Edit
-        {
-            get { return IsInEditMode; }
-            set { IsInEditMode = value; }
-        }
-
         public bool Expanded { get; set; }
-
-        public bool Selected { get; set; }
-
-        public bool Display { get; set; }
-
-        public string CssClass { get; set; }
     }
 
     /// <summary>Cells keyed by column UniqueName, created on first use.</summary>
@@ -63,26 +45,6 @@ namespace Telerik.Web.UI
             }
             return cell;
         }
-
-        public bool Has(string uniqueName)
-        {
-            return cells.ContainsKey(uniqueName ?? "");
-        }
-    }
-
-    public class GridHeaderItem : GridItem
-    {
-        private readonly GridCellTable cells = new GridCellTable();
-
-        public GridHeaderItem(GridTableView ownerTableView)
-            : base(ownerTableView, GridItemType.Header, -1)
-        {
-        }
-
-        public TableCell this[string columnUniqueName]
-        {
-            get { return cells.Get(columnUniqueName); }
-        }
     }
 
     /// <summary>The filter row: one cell per column.</summary>
@@ -91,7 +53,7 @@ namespace Telerik.Web.UI
         private readonly GridCellTable cells = new GridCellTable();
 
         public GridFilteringItem(GridTableView ownerTableView)
-            : base(ownerTableView, GridItemType.FilteringItem, -1)
+            : base(ownerTableView, -1)
         {
             if (ownerTableView != null)
             {
@@ -112,7 +74,7 @@ namespace Telerik.Web.UI
     public class GridPagerItem : GridItem
     {
         public GridPagerItem(GridTableView ownerTableView)
-            : base(ownerTableView, GridItemType.Pager, -1)
+            : base(ownerTableView, -1)
         {
             Label label = new Label();
             label.ID = "ChangePageSizeLabel";
@@ -130,8 +92,8 @@ namespace Telerik.Web.UI
         private readonly Dictionary<string, object> fieldValues = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
         private GridEditManager editManager;
 
-        public GridEditableItem(GridTableView ownerTableView, GridItemType itemType, int itemIndex)
-            : base(ownerTableView, itemType, itemIndex)
+        public GridEditableItem(GridTableView ownerTableView, int itemIndex)
+            : base(ownerTableView, itemIndex)
         {
         }
 
@@ -145,12 +107,6 @@ namespace Telerik.Web.UI
                 }
                 return editManager;
             }
-        }
-
-        /// <summary>The row's data key values (DataKeyNames → value).</summary>
-        public Hashtable DataKeyValues
-        {
-            get { return new Hashtable(keyValues, StringComparer.OrdinalIgnoreCase); }
         }
 
         public object GetDataKeyValue(string keyName)
@@ -214,18 +170,13 @@ namespace Telerik.Web.UI
         private readonly GridCellTable cells = new GridCellTable();
 
         public GridDataItem(GridTableView ownerTableView, int itemIndex)
-            : base(ownerTableView, itemIndex % 2 == 0 ? GridItemType.Item : GridItemType.AlternatingItem, itemIndex)
+            : base(ownerTableView, itemIndex)
         {
         }
 
         public TableCell this[string columnUniqueName]
         {
             get { return cells.Get(columnUniqueName); }
-        }
-
-        public TableCell this[GridColumn column]
-        {
-            get { return cells.Get(column == null ? null : column.UniqueName); }
         }
     }
 
@@ -240,7 +191,7 @@ namespace Telerik.Web.UI
     public class GridEditFormInsertItem : GridEditableItem
     {
         public GridEditFormInsertItem(GridTableView ownerTableView)
-            : base(ownerTableView, GridItemType.EditItem, -1)
+            : base(ownerTableView, -1)
         {
         }
     }
@@ -277,7 +228,6 @@ namespace Telerik.Web.UI
 
     public interface IGridColumnEditor
     {
-        GridColumn Column { get; }
     }
 
     public class GridTextBoxColumnEditor : IGridColumnEditor
@@ -286,21 +236,12 @@ namespace Telerik.Web.UI
 
         public GridTextBoxColumnEditor(GridColumn column)
         {
-            Column = column;
             textBox.ID = "TB_" + (column == null ? "" : column.UniqueName);
         }
-
-        public GridColumn Column { get; private set; }
 
         public TextBox TextBoxControl
         {
             get { return textBox; }
-        }
-
-        public string Text
-        {
-            get { return textBox.Text; }
-            set { textBox.Text = value; }
         }
     }
 
@@ -310,11 +251,8 @@ namespace Telerik.Web.UI
 
         public GridDateTimeColumnEditor(GridColumn column)
         {
-            Column = column;
             picker.ID = "RDP_" + (column == null ? "" : column.UniqueName);
         }
-
-        public GridColumn Column { get; private set; }
 
         public RadDatePicker PickerControl
         {
@@ -354,16 +292,11 @@ namespace Telerik.Web.UI
             else
             {
                 GridTextBoxColumnEditor textEditor = new GridTextBoxColumnEditor(column);
-                textEditor.Text = value == null ? "" : Convert.ToString(value);
+                textEditor.TextBoxControl.Text = value == null ? "" : Convert.ToString(value);
                 editor = textEditor;
             }
             editors[columnUniqueName ?? ""] = editor;
             return editor;
-        }
-
-        public IGridColumnEditor GetColumnEditor(GridColumn column)
-        {
-            return GetColumnEditor(column == null ? null : column.UniqueName);
         }
 
         internal IGridColumnEditor GetExistingEditor(string columnUniqueName)
@@ -383,20 +316,11 @@ namespace Telerik.Web.UI
         private string[] dataKeyNames = new string[0];
 
         public GridTableView()
-            : this(null)
         {
-        }
-
-        public GridTableView(RadGrid ownerGrid)
-        {
-            OwnerGrid = ownerGrid;
-            columns = new GridColumnCollection(this);
+            columns = new GridColumnCollection();
             ShowHeader = true;
             FilterExpression = "";
-            NoMasterRecordsText = "Nenhum registro.";
         }
-
-        public RadGrid OwnerGrid { get; private set; }
 
         [PersistenceMode(PersistenceMode.InnerProperty)]
         public GridColumnCollection Columns
@@ -421,9 +345,6 @@ namespace Telerik.Web.UI
             set { dataKeyNames = value ?? new string[0]; }
         }
 
-        [TypeConverter(typeof(StringArrayConverter))]
-        public string[] ClientDataKeyNames { get; set; }
-
         public GridCommandItemDisplay CommandItemDisplay { get; set; }
 
         public bool IsItemInserted { get; set; }
@@ -433,12 +354,6 @@ namespace Telerik.Web.UI
         public bool AllowFilteringByColumn { get; set; }
 
         public string FilterExpression { get; set; }
-
-        public string NoMasterRecordsText { get; set; }
-
-        public string Name { get; set; }
-
-        public string EditMode { get; set; }
 
         public void ClearEditItems()
         {
@@ -455,14 +370,6 @@ namespace Telerik.Web.UI
                 editedItem.ExtractValues(newValues);
             }
         }
-
-        public void Rebind()
-        {
-            if (OwnerGrid != null)
-            {
-                OwnerGrid.Rebind();
-            }
-        }
     }
 
     public class GridItemEventArgs : EventArgs
@@ -473,29 +380,17 @@ namespace Telerik.Web.UI
         }
 
         public GridItem Item { get; private set; }
-
-        public bool Canceled { get; set; }
     }
 
     public class GridCommandEventArgs : CommandEventArgs
     {
-        public GridCommandEventArgs(GridItem item, object commandSource, string commandName, object commandArgument)
+        public GridCommandEventArgs(GridItem item, string commandName, object commandArgument)
             : base(commandName, commandArgument)
         {
             Item = item;
-            CommandSource = commandSource;
-        }
-
-        public GridCommandEventArgs(GridItem item, object commandSource, CommandEventArgs originalArgs)
-            : base(originalArgs)
-        {
-            Item = item;
-            CommandSource = commandSource;
         }
 
         public GridItem Item { get; private set; }
-
-        public object CommandSource { get; private set; }
 
         public bool Canceled { get; set; }
     }
