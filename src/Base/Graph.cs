@@ -33,11 +33,9 @@ namespace PROJETO
         // those with CommandArgument F, P, N and L move to the first, previous, next and last page, the others show page numbers.
         public static DataTable ControlPagesButtons(Panel Pager, int PageSize, int ButtonCount, ref int PageNumber, bool ShowFirstLast, bool ShowPreviousNext, GeneralDataProvider Provider)
         {
-            int total;
-            Provider.SelectItems(0, 1, out total);
-            int pages = Math.Max(1, (total + PageSize - 1) / PageSize);
+            int pages = Math.Max(1, (Provider.Count() + PageSize - 1) / PageSize);
             if (PageNumber < 0 || PageNumber >= pages) PageNumber = pages - 1;
-            DataTable rows = Provider.SelectItems(PageNumber, PageSize, out total);
+            DataTable rows = Provider.SelectPage(PageNumber, PageSize);
             int first = Math.Max(0, Math.Min(PageNumber - ButtonCount / 2, pages - ButtonCount));
             int numbered = 0;
             foreach (Button button in Pager.Controls.OfType<Button>())

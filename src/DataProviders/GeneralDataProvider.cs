@@ -176,9 +176,19 @@ namespace PROJETO.DataProviders
             return set;
         }
 
+        public int Count()
+        {
+            return Convert.ToInt32(Dao.ExecuteScalar(Select("COUNT(*)", false)));
+        }
+
         public DataTable SelectItems(int PageIndex, int PageSize, out int RecordCount)
         {
-            RecordCount = Convert.ToInt32(Dao.ExecuteScalar(Select("COUNT(*)", false)));
+            RecordCount = Count();
+            return SelectPage(PageIndex, PageSize);
+        }
+
+        public DataTable SelectPage(int PageIndex, int PageSize)
+        {
             return Dao.RunSql(Select("*", true) + " LIMIT " + PageSize + " OFFSET " + (PageIndex * PageSize));
         }
 
