@@ -16,9 +16,11 @@ namespace PROJETO
             if (FormsAuthentication.Authenticate(Usuario.Text, Senha.Text))
 #pragma warning restore 618
             {
-                // Mono's RedirectFromLoginPage ignores defaultUrl (it falls back to index.aspx): go to ReturnUrl or the dashboard.
+                // Mono's RedirectFromLoginPage ignores defaultUrl (it falls back to index.aspx): go to a ReturnUrl of this site or the dashboard.
                 FormsAuthentication.SetAuthCookie(Usuario.Text, false);
-                Response.Redirect(Request.QueryString["ReturnUrl"] ?? Utility.StartPageName, false);
+                string returnUrl = Request.QueryString["ReturnUrl"];
+                bool local = returnUrl != null && returnUrl.StartsWith("/") && !returnUrl.StartsWith("//") && !returnUrl.StartsWith("/\\");
+                Response.Redirect(local ? returnUrl : Utility.StartPageName, false);
             }
             else
                 Mensagem.Text = "Usuário ou senha inválidos.";

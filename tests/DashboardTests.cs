@@ -106,9 +106,10 @@ public class DashboardTests
     [Fact]
     public void BillDueTodayRaisesTheAlertUntilPaid()
     {
-        string id = Add("Vence hoje", DateTime.Today, "Despesa", "10");
+        string id = Add("Vence <b>hoje</b>", DateTime.Today, "Despesa", "10");
         var browser = Browser.SignedIn(site);
         Assert.Contains("sweetAlert_SweetAlert1();", browser.Html);
+        Assert.Contains("Companhia de Energia - Vence &lt;b&gt;hoje&lt;/b&gt;</span>", browser.Html);
         site.Sql("bradator_cafinpi", $"UPDATE TB_LANCAMENTO SET LANC_PAGO = 1 WHERE LANC_ID = {id};");
         browser.Get(Page);
         Assert.DoesNotContain("sweetAlert_SweetAlert1();", browser.Html);

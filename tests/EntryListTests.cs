@@ -130,4 +130,13 @@ public class EntryListTests
         Assert.Single(Regex.Matches(browser.Html, "Navigate\\("));
         Assert.Equal(Range(12, 3), Rows(browser.Html));
     }
+
+    [Fact]
+    public void OpenButtonPassesTheAttachmentNamesEscaped()
+    {
+        site.Sql("bradator_cafinpi", "UPDATE TB_LANCAMENTO SET nota_recibo = 'nota d''agua&1.pdf' WHERE LANC_DESCRICAO = 'Lanc 12';");
+        var browser = Open();
+        browser.Post(new(), Grid, "Cmd$GridColumn14$0");
+        Assert.Contains($"Navigate('/Finaneiro/LancamentosPage.aspx?ParamLancamento={Id("Lanc 12")}&ParamLink=nota%20d%27agua%261.pdf&ParamLink2=a2_12.pdf&ParamLink3=a3_12.pdf', true", browser.Html);
+    }
 }

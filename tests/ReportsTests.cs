@@ -50,4 +50,13 @@ public class ReportsTests
         Assert.Contains("Usuário ou senha inválidos.", browser.Html);
         Assert.Contains("/Login.aspx", browser.Url);
     }
+
+    [Fact]
+    public void SignInGoesBackOnlyToAnAddressOfThisSite()
+    {
+        var browser = new Browser(site);
+        browser.Get("/Login.aspx?ReturnUrl=http%3a%2f%2fexample.invalid%2f");
+        browser.Post(new() { ["Usuario"] = "tesoureiro", ["Senha"] = "cafinpi2026", ["Entrar"] = "Entrar" });
+        Assert.EndsWith("/MasterPageFront/DataPages/PainelPage.aspx", browser.Url);
+    }
 }

@@ -413,6 +413,7 @@ public class PainelPage : GeneralDataPage, IRequiresSessionState
              }catch{
                 Item_bd__Label12.Text = "";
              }
+             Item_bd__Label12.Text = Item_bd__Label12.Text.Replace("<", "&lt;").Replace(">", "&gt;");
           }
           break;
       }

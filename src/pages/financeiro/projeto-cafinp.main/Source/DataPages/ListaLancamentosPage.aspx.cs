@@ -571,11 +571,11 @@ namespace PROJETO.DataPages {
                                 string url = this.ResolveUrl("~/Finaneiro/LancamentosPage.aspx?ParamLancamento={ParamLancamento}&ParamLink={Para" +
                                         "mLink}&ParamLink2={ParamLink2}&ParamLink3={ParamLink3}");
                                 url = url.Replace("{ParamLancamento}", System.Convert.ToInt32(theProvider.DataProvider.Item["LANC_ID"].GetValue()).ToString());
-                                url = url.Replace("{ParamLink}", System.Convert.ToString(theProvider.DataProvider.Item["nota_recibo"].GetValue()).ToString());
-                                url = url.Replace("{ParamLink2}", System.Convert.ToString(this.PageProvider.listaLancamentosProvider.GridListaLancamentos_TB_LANCAMENTOProvider.Item["anexo2"].GetValue()).ToString());
-                                url = url.Replace("{ParamLink3}", System.Convert.ToString(this.PageProvider.listaLancamentosProvider.GridListaLancamentos_TB_LANCAMENTOProvider.Item["anexo3"].GetValue()).ToString());
+                                url = url.Replace("{ParamLink}", System.Uri.EscapeDataString(System.Convert.ToString(theProvider.DataProvider.Item["nota_recibo"].GetValue()).ToString()));
+                                url = url.Replace("{ParamLink2}", System.Uri.EscapeDataString(System.Convert.ToString(this.PageProvider.listaLancamentosProvider.GridListaLancamentos_TB_LANCAMENTOProvider.Item["anexo2"].GetValue()).ToString()));
+                                url = url.Replace("{ParamLink3}", System.Uri.EscapeDataString(System.Convert.ToString(this.PageProvider.listaLancamentosProvider.GridListaLancamentos_TB_LANCAMENTOProvider.Item["anexo3"].GetValue()).ToString()));
                                 try {
-                                    this.AjaxPanel.ResponseScripts.Add("Navigate(\'" + url + "\', true, null, { Modal: false, Center: false });");
+                                    this.AjaxPanel.ResponseScripts.Add("Navigate(\'" + System.Web.HttpUtility.JavaScriptStringEncode(url) + "\', true, null, { Modal: false, Center: false });");
                                 }
                                 catch (System.Exception) {
                                 }
