@@ -54,9 +54,7 @@ public class ReportsTests
     [Fact]
     public void SignInGoesBackOnlyToAnAddressOfThisSite()
     {
-        var browser = new Browser(site);
-        browser.Get("/Login.aspx?ReturnUrl=http%3a%2f%2fexample.invalid%2f");
-        browser.Post(new() { ["Usuario"] = "tesoureiro", ["Senha"] = "cafinpi2026", ["Entrar"] = "Entrar" });
+        var browser = Browser.SignedIn(site, "/Login.aspx?ReturnUrl=http%3a%2f%2fexample.invalid%2f");
         Assert.EndsWith("/MasterPageFront/DataPages/PainelPage.aspx", browser.Url);
     }
 }

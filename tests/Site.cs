@@ -100,10 +100,10 @@ public class Browser
         client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) { Timeout = TimeSpan.FromMinutes(3) };
     }
 
-    public static Browser SignedIn(Site site)
+    public static Browser SignedIn(Site site, string loginPath = "/Login.aspx")
     {
         var browser = new Browser(site);
-        browser.Get("/Login.aspx");
+        browser.Get(loginPath);
         browser.Post(new() { ["Usuario"] = "tesoureiro", ["Senha"] = "cafinpi2026", ["Entrar"] = "Entrar" });
         return browser;
     }
