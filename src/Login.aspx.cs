@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Web.Security;
 
 namespace PROJETO
@@ -19,7 +20,7 @@ namespace PROJETO
                 // Mono's RedirectFromLoginPage ignores defaultUrl (it falls back to index.aspx): go to a ReturnUrl of this site or the dashboard.
                 FormsAuthentication.SetAuthCookie(Usuario.Text, false);
                 string returnUrl = Request.QueryString["ReturnUrl"];
-                bool local = returnUrl != null && returnUrl.StartsWith("/") && !returnUrl.StartsWith("//") && !returnUrl.StartsWith("/\\");
+                bool local = returnUrl != null && returnUrl.StartsWith("/") && !returnUrl.StartsWith("//") && !returnUrl.StartsWith("/\\") && !returnUrl.Any(char.IsControl);
                 Response.Redirect(local ? returnUrl : Utility.StartPageName, false);
             }
             else
