@@ -363,26 +363,23 @@ namespace PROJETO.DataPages {
         
         public override PROJETO.DataProviders.GeneralDataProviderItem LoadItemFromGridControl(bool EnableValidation, string GridId) {
             PROJETO.DataProviders.GeneralDataProviderItem Item = null;
-            string ControlID = GridId;
-            if ((ControlID != null)) {
-                if ((ControlID == "GridListaLancamentos")) {
-                    if ((this.PageProvider.listaLancamentosProvider.DataProvider.Item == null)) {
-                        Item = this.PageProvider.listaLancamentosProvider.GetDataProviderItem();
-                    }
-                    else {
-                        Item = this.PageProvider.listaLancamentosProvider.DataProvider.Item;
-                    }
-                    this.PageProvider.listaLancamentosProvider.RaiseSetRelationFields(this.PageProvider.listaLancamentosProvider, Item);
-                    Item.SetFieldValue(Item["CAT_NOME"], this.PageProvider.listaLancamentosProvider.GridData["CAT_NOME"]);
-                    Item.SetFieldValue(Item["LANC_DESCRICAO"], this.PageProvider.listaLancamentosProvider.GridData["LANC_DESCRICAO"]);
-                    Item.SetFieldValue(Item["LANC_DATA"], this.PageProvider.listaLancamentosProvider.GridData["LANC_DATA"]);
-                    Item.SetFieldValue(Item["LANC_TIPO"], this.PageProvider.listaLancamentosProvider.GridData["LANC_TIPO"]);
-                    Item.SetFieldValue(Item["CT_NOME"], this.PageProvider.listaLancamentosProvider.GridData["CT_NOME"]);
-                    Item.SetFieldValue(Item["LANC_VALOR"], this.PageProvider.listaLancamentosProvider.GridData["LANC_VALOR"]);
-                    this.PageProvider.listaLancamentosProvider.InitializeAlias(Item);
-                    if ((EnableValidation == true)) {
-                        this.PageProvider.listaLancamentosProvider.Validate(Item);
-                    }
+            if ((GridId == "GridListaLancamentos")) {
+                if ((this.PageProvider.listaLancamentosProvider.DataProvider.Item == null)) {
+                    Item = this.PageProvider.listaLancamentosProvider.GetDataProviderItem();
+                }
+                else {
+                    Item = this.PageProvider.listaLancamentosProvider.DataProvider.Item;
+                }
+                this.PageProvider.listaLancamentosProvider.RaiseSetRelationFields(this.PageProvider.listaLancamentosProvider, Item);
+                Item.SetFieldValue(Item["CAT_NOME"], this.PageProvider.listaLancamentosProvider.GridData["CAT_NOME"]);
+                Item.SetFieldValue(Item["LANC_DESCRICAO"], this.PageProvider.listaLancamentosProvider.GridData["LANC_DESCRICAO"]);
+                Item.SetFieldValue(Item["LANC_DATA"], this.PageProvider.listaLancamentosProvider.GridData["LANC_DATA"]);
+                Item.SetFieldValue(Item["LANC_TIPO"], this.PageProvider.listaLancamentosProvider.GridData["LANC_TIPO"]);
+                Item.SetFieldValue(Item["CT_NOME"], this.PageProvider.listaLancamentosProvider.GridData["CT_NOME"]);
+                Item.SetFieldValue(Item["LANC_VALOR"], this.PageProvider.listaLancamentosProvider.GridData["LANC_VALOR"]);
+                this.PageProvider.listaLancamentosProvider.InitializeAlias(Item);
+                if ((EnableValidation == true)) {
+                    this.PageProvider.listaLancamentosProvider.Validate(Item);
                 }
             }
             return Item;
@@ -486,20 +483,10 @@ namespace PROJETO.DataPages {
                 e.Item.OwnerTableView.IsItemInserted = false;
             }
             if ((e.CommandName == "ExpandCollapse")) {
-                IEnumerator enumerator = e.Item.OwnerTableView.Items.GetEnumerator();
-                try {
-                    while (enumerator.MoveNext()) {
-                        Telerik.Web.UI.GridItem gridItem = ((Telerik.Web.UI.GridItem)(enumerator.Current));
-                        if (((gridItem.Expanded == true) 
-                                    && (gridItem != e.Item))) {
-                            gridItem.Expanded = false;
-                        }
-                    }
-                }
-                finally {
-                    IDisposable disposable = (enumerator as IDisposable);
-                    if ((disposable != null)) {
-                        disposable.Dispose();
+                foreach (Telerik.Web.UI.GridItem gridItem in e.Item.OwnerTableView.Items) {
+                    if (((gridItem.Expanded == true) 
+                                && (gridItem != e.Item))) {
+                        gridItem.Expanded = false;
                     }
                 }
             }
@@ -531,9 +518,7 @@ namespace PROJETO.DataPages {
                 this.InitializeGridData(sourceGrid);
                 string sqlCondition = "";
                 System.Collections.Generic.Dictionary<string, COMPONENTS.Data.FieldBase> gridFields = theProvider.DataProvider.CreateItemFields();
-                string[] keysNames = dataItem.OwnerTableView.DataKeyNames;
-                for (int i = 0; (i < keysNames.Length); i = (i + 1)) {
-                    string key = keysNames[i];
+                foreach (string key in dataItem.OwnerTableView.DataKeyNames) {
                     if ((theProvider.DataProvider.Item.GetFieldAliasByFieldName(key) != "")) {
                         keys[theProvider.DataProvider.Item.GetFieldAliasByFieldName(key)] = dataItem.GetDataKeyValue(key);
                     }
@@ -726,147 +711,137 @@ namespace PROJETO.DataPages {
             string customWhere = "";
             Telerik.Web.UI.RadGrid Grid = ((Telerik.Web.UI.RadGrid)(source));
             this.InitializeGridData(Grid);
-            IEnumerator enumerator = Grid.MasterTableView.Columns.GetEnumerator();
-            try {
-                while (enumerator.MoveNext()) {
-                    Telerik.Web.UI.GridColumn column = ((Telerik.Web.UI.GridColumn)(enumerator.Current));
-                    switch (column.CurrentFilterFunction.ToString()) {
-                        case "Contains":
-                            if ((string.IsNullOrEmpty(customWhere) == false)) {
-                                customWhere = (customWhere + " AND ");
-                            }
-                            string field = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
-                            customWhere = (customWhere 
-                                        + (this.Dao.PoeColAspas(field) 
-                                        + (" LIKE " 
-                                        + this.Dao.ToSql(("%" + (column.CurrentFilterValue + "%")), ReplaceDataType(((Telerik.Web.UI.GridColumn)(((Telerik.Web.UI.GridEditableColumn)(column)))).DataType.Name)))));
-                            break;
-                        case "DoesNotContain":
-                            if ((string.IsNullOrEmpty(customWhere) == false)) {
-                                customWhere = (customWhere + " AND ");
-                            }
-                            field = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
-                            customWhere = (customWhere 
-                                        + (this.Dao.PoeColAspas(field) 
-                                        + (" NOT LIKE " 
-                                        + this.Dao.ToSql(("%" + (column.CurrentFilterValue + "%")), ReplaceDataType(((Telerik.Web.UI.GridColumn)(((Telerik.Web.UI.GridEditableColumn)(column)))).DataType.Name)))));
-                            break;
-                        case "StartsWith":
-                            if ((string.IsNullOrEmpty(customWhere) == false)) {
-                                customWhere = (customWhere + " AND ");
-                            }
-                            field = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
-                            customWhere = (customWhere 
-                                        + (this.Dao.PoeColAspas(field) 
-                                        + (" LIKE " 
-                                        + this.Dao.ToSql((column.CurrentFilterValue + "%"), ReplaceDataType(((Telerik.Web.UI.GridColumn)(((Telerik.Web.UI.GridEditableColumn)(column)))).DataType.Name)))));
-                            break;
-                        case "EndsWith":
-                            if ((string.IsNullOrEmpty(customWhere) == false)) {
-                                customWhere = (customWhere + " AND ");
-                            }
-                            field = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
-                            customWhere = (customWhere 
-                                        + (this.Dao.PoeColAspas(field) 
-                                        + (" LIKE " 
-                                        + this.Dao.ToSql(("%" + column.CurrentFilterValue), ReplaceDataType(((Telerik.Web.UI.GridColumn)(((Telerik.Web.UI.GridEditableColumn)(column)))).DataType.Name)))));
-                            break;
-                        case "EqualTo":
-                            if ((string.IsNullOrEmpty(customWhere) == false)) {
-                                customWhere = (customWhere + " AND ");
-                            }
-                            field = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
-                            customWhere = (customWhere 
-                                        + (this.Dao.PoeColAspas(field) 
-                                        + (" = " 
-                                        + this.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(((Telerik.Web.UI.GridColumn)(((Telerik.Web.UI.GridEditableColumn)(column)))).DataType.Name)))));
-                            break;
-                        case "NotEqualTo":
-                            if ((string.IsNullOrEmpty(customWhere) == false)) {
-                                customWhere = (customWhere + " AND ");
-                            }
-                            field = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
-                            customWhere = (((customWhere 
-                                        + ("Not " + field)) 
-                                        + (" = " 
-                                        + this.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(((Telerik.Web.UI.GridColumn)(((Telerik.Web.UI.GridEditableColumn)(column)))).DataType.Name)))));
-                            break;
-                        case "GreaterThan":
-                            if ((string.IsNullOrEmpty(customWhere) == false)) {
-                                customWhere = (customWhere + " AND ");
-                            }
-                            field = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
-                            customWhere = (customWhere 
-                                        + (field 
-                                        + (" > " 
-                                        + this.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(((Telerik.Web.UI.GridColumn)(((Telerik.Web.UI.GridEditableColumn)(column)))).DataType.Name)))));
-                            break;
-                        case "LessThan":
-                            if ((string.IsNullOrEmpty(customWhere) == false)) {
-                                customWhere = (customWhere + " AND ");
-                            }
-                            field = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
-                            customWhere = (customWhere 
-                                        + (field 
-                                        + (" < " 
-                                        + this.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(((Telerik.Web.UI.GridColumn)(((Telerik.Web.UI.GridEditableColumn)(column)))).DataType.Name)))));
-                            break;
-                        case "GreaterThanOrEqualTo":
-                            if ((string.IsNullOrEmpty(customWhere) == false)) {
-                                customWhere = (customWhere + " AND ");
-                            }
-                            field = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
-                            customWhere = (customWhere 
-                                        + (field 
-                                        + (" >= " 
-                                        + this.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(((Telerik.Web.UI.GridColumn)(((Telerik.Web.UI.GridEditableColumn)(column)))).DataType.Name)))));
-                            break;
-                        case "LessThanOrEqualTo":
-                            if ((string.IsNullOrEmpty(customWhere) == false)) {
-                                customWhere = (customWhere + " AND ");
-                            }
-                            field = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
-                            customWhere = (customWhere 
-                                        + (field 
-                                        + (" <= " 
-                                        + this.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(((Telerik.Web.UI.GridColumn)(((Telerik.Web.UI.GridEditableColumn)(column)))).DataType.Name)))));
-                            break;
-                        case "IsEmpty":
-                            if ((string.IsNullOrEmpty(customWhere) == false)) {
-                                customWhere = (customWhere + " AND ");
-                            }
-                            field = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
-                            customWhere = (customWhere + (field + " = \'\'"));
-                            break;
-                        case "NotIsEmpty":
-                            if ((string.IsNullOrEmpty(customWhere) == false)) {
-                                customWhere = (customWhere + " AND ");
-                            }
-                            field = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
-                            customWhere = (customWhere + (field + " <> \'\'"));
-                            break;
-                        case "IsNull":
-                            if ((string.IsNullOrEmpty(customWhere) == false)) {
-                                customWhere = (customWhere + " AND ");
-                            }
-                            field = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
-                            customWhere = (customWhere + (field + " IS NULL "));
-                            break;
-                        case "NotIsNull":
-                            if ((string.IsNullOrEmpty(customWhere) == false)) {
-                                customWhere = (customWhere + " AND ");
-                            }
-                            field = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
-                            customWhere = (customWhere + (field + " IS NOT NULL "));
-                            break;
+            foreach (Telerik.Web.UI.GridColumn column in Grid.MasterTableView.Columns) {
+            switch (column.CurrentFilterFunction.ToString()) {
+                case "Contains":
+                    if ((string.IsNullOrEmpty(customWhere) == false)) {
+                        customWhere = (customWhere + " AND ");
                     }
-                }
+                    string field = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
+                    customWhere = (customWhere 
+                                + (this.Dao.PoeColAspas(field) 
+                                + (" LIKE " 
+                                + this.Dao.ToSql(("%" + (column.CurrentFilterValue + "%")), ReplaceDataType(column.DataType.Name)))));
+                    break;
+                case "DoesNotContain":
+                    if ((string.IsNullOrEmpty(customWhere) == false)) {
+                        customWhere = (customWhere + " AND ");
+                    }
+                    field = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
+                    customWhere = (customWhere 
+                                + (this.Dao.PoeColAspas(field) 
+                                + (" NOT LIKE " 
+                                + this.Dao.ToSql(("%" + (column.CurrentFilterValue + "%")), ReplaceDataType(column.DataType.Name)))));
+                    break;
+                case "StartsWith":
+                    if ((string.IsNullOrEmpty(customWhere) == false)) {
+                        customWhere = (customWhere + " AND ");
+                    }
+                    field = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
+                    customWhere = (customWhere 
+                                + (this.Dao.PoeColAspas(field) 
+                                + (" LIKE " 
+                                + this.Dao.ToSql((column.CurrentFilterValue + "%"), ReplaceDataType(column.DataType.Name)))));
+                    break;
+                case "EndsWith":
+                    if ((string.IsNullOrEmpty(customWhere) == false)) {
+                        customWhere = (customWhere + " AND ");
+                    }
+                    field = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
+                    customWhere = (customWhere 
+                                + (this.Dao.PoeColAspas(field) 
+                                + (" LIKE " 
+                                + this.Dao.ToSql(("%" + column.CurrentFilterValue), ReplaceDataType(column.DataType.Name)))));
+                    break;
+                case "EqualTo":
+                    if ((string.IsNullOrEmpty(customWhere) == false)) {
+                        customWhere = (customWhere + " AND ");
+                    }
+                    field = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
+                    customWhere = (customWhere 
+                                + (this.Dao.PoeColAspas(field) 
+                                + (" = " 
+                                + this.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(column.DataType.Name)))));
+                    break;
+                case "NotEqualTo":
+                    if ((string.IsNullOrEmpty(customWhere) == false)) {
+                        customWhere = (customWhere + " AND ");
+                    }
+                    field = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
+                    customWhere = (((customWhere 
+                                + ("Not " + field)) 
+                                + (" = " 
+                                + this.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(column.DataType.Name)))));
+                    break;
+                case "GreaterThan":
+                    if ((string.IsNullOrEmpty(customWhere) == false)) {
+                        customWhere = (customWhere + " AND ");
+                    }
+                    field = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
+                    customWhere = (customWhere 
+                                + (field 
+                                + (" > " 
+                                + this.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(column.DataType.Name)))));
+                    break;
+                case "LessThan":
+                    if ((string.IsNullOrEmpty(customWhere) == false)) {
+                        customWhere = (customWhere + " AND ");
+                    }
+                    field = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
+                    customWhere = (customWhere 
+                                + (field 
+                                + (" < " 
+                                + this.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(column.DataType.Name)))));
+                    break;
+                case "GreaterThanOrEqualTo":
+                    if ((string.IsNullOrEmpty(customWhere) == false)) {
+                        customWhere = (customWhere + " AND ");
+                    }
+                    field = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
+                    customWhere = (customWhere 
+                                + (field 
+                                + (" >= " 
+                                + this.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(column.DataType.Name)))));
+                    break;
+                case "LessThanOrEqualTo":
+                    if ((string.IsNullOrEmpty(customWhere) == false)) {
+                        customWhere = (customWhere + " AND ");
+                    }
+                    field = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
+                    customWhere = (customWhere 
+                                + (field 
+                                + (" <= " 
+                                + this.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(column.DataType.Name)))));
+                    break;
+                case "IsEmpty":
+                    if ((string.IsNullOrEmpty(customWhere) == false)) {
+                        customWhere = (customWhere + " AND ");
+                    }
+                    field = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
+                    customWhere = (customWhere + (field + " = \'\'"));
+                    break;
+                case "NotIsEmpty":
+                    if ((string.IsNullOrEmpty(customWhere) == false)) {
+                        customWhere = (customWhere + " AND ");
+                    }
+                    field = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
+                    customWhere = (customWhere + (field + " <> \'\'"));
+                    break;
+                case "IsNull":
+                    if ((string.IsNullOrEmpty(customWhere) == false)) {
+                        customWhere = (customWhere + " AND ");
+                    }
+                    field = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
+                    customWhere = (customWhere + (field + " IS NULL "));
+                    break;
+                case "NotIsNull":
+                    if ((string.IsNullOrEmpty(customWhere) == false)) {
+                        customWhere = (customWhere + " AND ");
+                    }
+                    field = ((Telerik.Web.UI.GridEditableColumn)(column)).GetActiveDataField();
+                    customWhere = (customWhere + (field + " IS NOT NULL "));
+                    break;
             }
-            finally {
-                IDisposable disposable = (enumerator as IDisposable);
-                if ((disposable != null)) {
-                    disposable.Dispose();
-                }
             }
             if ((customWhere != "")) {
                 Grid.MasterTableView.FilterExpression = "";
@@ -885,7 +860,7 @@ namespace PROJETO.DataPages {
                                 + (" " 
                                 + (sortExp.SortOrderAsString() + ", "))));
                 }
-                ((PROJETO.DataProviders.GeneralDataProvider)(this.GetGridProvider(Grid).DataProvider)).OrderBy = sortExpression.Remove((sortExpression.Length - 2));
+                this.GetGridProvider(Grid).DataProvider.OrderBy = sortExpression.Remove((sortExpression.Length - 2));
             }
             Grid.DataSource = this.GetGridProvider(Grid).DataProvider.SelectItems(Grid.CurrentPageIndex, Grid.PageSize, out virtualCount);
             Grid.VirtualItemCount = virtualCount;
@@ -985,18 +960,17 @@ namespace PROJETO.DataPages {
                         || (editableItem is Telerik.Web.UI.GridEditFormInsertItem))) {
             }
             else {
-                string[] keysNames = Grid.MasterTableView.DataKeyNames;
-                for (int i = 0; (i < keysNames.Length); i = (i + 1)) {
-                    var alias = GetGridProvider(Grid).DataProvider.Item.Fields.Where(f => f.Value.Name == keysNames[i]).Select(f => f.Key).FirstOrDefault();
-                    if (!values.ContainsKey(keysNames[i]))
-                        values.Add(keysNames[i], editableItem.GetDataKeyValue(keysNames[i]));
+                foreach (string key in Grid.MasterTableView.DataKeyNames) {
+                    var alias = GetGridProvider(Grid).DataProvider.Item.Fields.Where(f => f.Value.Name == key).Select(f => f.Key).FirstOrDefault();
+                    if (!values.ContainsKey(key))
+                        values.Add(key, editableItem.GetDataKeyValue(key));
                     if (!keys.ContainsKey(alias))
                     {
-                        keys.Add(alias, editableItem.GetDataKeyValue(keysNames[i]));
+                        keys.Add(alias, editableItem.GetDataKeyValue(key));
                     }
                     else
                     {
-                        keys[alias] = editableItem.GetDataKeyValue(keysNames[i]);
+                        keys[alias] = editableItem.GetDataKeyValue(key);
                     }
                 }
             }
@@ -1004,34 +978,28 @@ namespace PROJETO.DataPages {
         }
         
         private void InitializeGridData(Telerik.Web.UI.RadGrid Grid) {
-            string ControlID = Grid.ID;
-            if ((ControlID != null)) {
-                if ((ControlID == "GridListaLancamentos")) {
-                    try {
+            if ((Grid.ID == "GridListaLancamentos")) {
+                try {
                     if (GetGridProvider(Grid).DataProvider.FiltroAtual != null && GetGridProvider(Grid).DataProvider.FiltroAtual.Trim().Length > 0)
                     {
                         GetGridProvider(Grid).DataProvider.FiltroAtual = "(" + GetGridProvider(Grid).DataProvider.FiltroAtual + ") AND ((" + this.Dao.PoeColAspas("mesReferencia") + " = " + this.Dao.ToSql("" + TB_MES_REFERENCIA.mesReferencia + "", FieldType.Int32, true) + " ) and " + this.Dao.PoeColAspas("anoReferencia") + " = " + this.Dao.ToSql("" + TB_MES_REFERENCIA.anoReferencia + "", FieldType.Int32, true) + ")";
                     }
                     else
                     {
-                    GetGridProvider(Grid).DataProvider.FiltroAtual = "(" + "" + this.Dao.PoeColAspas("mesReferencia") + " = " + this.Dao.ToSql("" + TB_MES_REFERENCIA.mesReferencia + "", FieldType.Int32, true) + " ) and " + this.Dao.PoeColAspas("anoReferencia") + " = " + this.Dao.ToSql("" + TB_MES_REFERENCIA.anoReferencia + "", FieldType.Int32, true) +"";
+                        GetGridProvider(Grid).DataProvider.FiltroAtual = "(" + "" + this.Dao.PoeColAspas("mesReferencia") + " = " + this.Dao.ToSql("" + TB_MES_REFERENCIA.mesReferencia + "", FieldType.Int32, true) + " ) and " + this.Dao.PoeColAspas("anoReferencia") + " = " + this.Dao.ToSql("" + TB_MES_REFERENCIA.anoReferencia + "", FieldType.Int32, true) +"";
                     }
                 }
                 catch (Exception ex) {
-                        GetGridProvider(Grid).DataProvider.FiltroAtual = "1 = 2";
-                    }
-                        GetGridProvider(Grid).DataProvider.OrderBy = "[LANC_DATA_HORA_INCLUSAO] Desc";
-                    return;
+                    GetGridProvider(Grid).DataProvider.FiltroAtual = "1 = 2";
                 }
+                GetGridProvider(Grid).DataProvider.OrderBy = "[LANC_DATA_HORA_INCLUSAO] Desc";
+                return;
             }
         }
         
         public override PROJETO.DataProviders.GeneralGridProvider GetGridProvider(Telerik.Web.UI.RadGrid Grid) {
-            string ControlID = Grid.ID;
-            if ((ControlID != null)) {
-                if ((ControlID == "GridListaLancamentos")) {
-                    return this.PageProvider.listaLancamentosProvider;
-                }
+            if ((Grid.ID == "GridListaLancamentos")) {
+                return this.PageProvider.listaLancamentosProvider;
             }
             return null;
         }
