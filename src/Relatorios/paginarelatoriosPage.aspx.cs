@@ -781,9 +781,9 @@ namespace PROJETO.DataPages
             try
             {
                 url = ResolveUrl("~/Relatorios/EntradaMembroSemanal.aspx?Paramigreja={Paramigreja}&ParamCNPJ={ParamCNPJ}&ParamJurisdicao={ParamJurisdicao}");
-                url = url.Replace("{Paramigreja}", Uri.EscapeDataString(Convert.ToString(PageProvider.AliasVariables["nomeField"]).ToString()));
-                url = url.Replace("{ParamCNPJ}", Uri.EscapeDataString(Convert.ToString(PageProvider.AliasVariables["cnpjField"]).ToString()));
-                url = url.Replace("{ParamJurisdicao}", Uri.EscapeDataString(Convert.ToString(PageProvider.AliasVariables["jurisdicaoField"]).ToString()));
+                url = url.Replace("{Paramigreja}", Uri.EscapeDataString(Convert.ToString(PageProvider.AliasVariables["nomeField"])));
+                url = url.Replace("{ParamCNPJ}", Uri.EscapeDataString(Convert.ToString(PageProvider.AliasVariables["cnpjField"])));
+                url = url.Replace("{ParamJurisdicao}", Uri.EscapeDataString(Convert.ToString(PageProvider.AliasVariables["jurisdicaoField"])));
                 try
                 {
                     if ((this.IsPostBack == false))

@@ -409,7 +409,7 @@ public class PainelPage : GeneralDataPage, IRequiresSessionState
              Item_bd__Label29.Text = Item_bd__Label29.Text.Replace("<", "&lt;").Replace(">", "&gt;");
              var Item_bd__Label12 = e.Item.FindControl("Label12") as RadLabel;
              try{
-                Item_bd__Label12.Text = (Convert.ToString(PageProvider.Repeater1RepeaterProvider.DataProvider.Item["COR_NOME"].GetFormattedValue()) + " - " + PageProvider.Repeater1RepeaterProvider.DataProvider.Item["LANC_DESCRICAO"].GetFormattedValue()).ToString();
+                Item_bd__Label12.Text = PageProvider.Repeater1RepeaterProvider.DataProvider.Item["COR_NOME"].GetFormattedValue() + " - " + PageProvider.Repeater1RepeaterProvider.DataProvider.Item["LANC_DESCRICAO"].GetFormattedValue();
              }catch{
                 Item_bd__Label12.Text = "";
              }
@@ -543,7 +543,7 @@ public class PainelPage : GeneralDataPage, IRequiresSessionState
    public override void ShowFormulas()
    {
          try {
-         this.Label5.Text = Convert.ToString("Valores - Referente ao mês: " + PageProvider.AUX_VV_MESABERTOProvider["Mes"].GetFormattedValue() + "/" + Int32.Parse(PageProvider.AUX_VV_MESABERTOProvider["anoReferencia"].GetFormattedValue()) + "").ToString();
+         this.Label5.Text = "Valores - Referente ao mês: " + PageProvider.AUX_VV_MESABERTOProvider["Mes"].GetFormattedValue() + "/" + Int32.Parse(PageProvider.AUX_VV_MESABERTOProvider["anoReferencia"].GetFormattedValue());
          } catch  {
          this.Label5.Text = "";
          }
@@ -1404,52 +1404,52 @@ public class PainelPage : GeneralDataPage, IRequiresSessionState
          case "Contains":
              if (!string.IsNullOrEmpty(filter)) filter += " AND ";
              var datafieldContains = ((GridEditableColumn)column).GetActiveDataField();
-             filter += GetGridProvider(grid).DataProvider.Dao.PoeColAspas(datafieldContains) + " LIKE " + GetGridProvider(grid).DataProvider.Dao.ToSql("%" + column.CurrentFilterValue + "%", ReplaceDataType(((GridColumn)(GridEditableColumn)column).DataType.Name));
+             filter += GetGridProvider(grid).DataProvider.Dao.PoeColAspas(datafieldContains) + " LIKE " + GetGridProvider(grid).DataProvider.Dao.ToSql("%" + column.CurrentFilterValue + "%", ReplaceDataType(column.DataType.Name));
              break;
          case "DoesNotContain":
              if (!string.IsNullOrEmpty(filter)) filter += " AND ";
              var datafieldDoesNotContain = ((GridEditableColumn)column).GetActiveDataField();
-             filter += GetGridProvider(grid).DataProvider.Dao.PoeColAspas(datafieldDoesNotContain) + " NOT LIKE " + GetGridProvider(grid).DataProvider.Dao.ToSql("%" + column.CurrentFilterValue + "%", ReplaceDataType(((GridColumn)(GridEditableColumn)column).DataType.Name));
+             filter += GetGridProvider(grid).DataProvider.Dao.PoeColAspas(datafieldDoesNotContain) + " NOT LIKE " + GetGridProvider(grid).DataProvider.Dao.ToSql("%" + column.CurrentFilterValue + "%", ReplaceDataType(column.DataType.Name));
              break;
          case "StartsWith":
              if (!string.IsNullOrEmpty(filter)) filter += " AND ";
              var datafieldStartsWith = ((GridEditableColumn)column).GetActiveDataField();
-             filter += GetGridProvider(grid).DataProvider.Dao.PoeColAspas(datafieldStartsWith) + " LIKE " + GetGridProvider(grid).DataProvider.Dao.ToSql(column.CurrentFilterValue + "%", ReplaceDataType(((GridColumn)(GridEditableColumn)column).DataType.Name));
+             filter += GetGridProvider(grid).DataProvider.Dao.PoeColAspas(datafieldStartsWith) + " LIKE " + GetGridProvider(grid).DataProvider.Dao.ToSql(column.CurrentFilterValue + "%", ReplaceDataType(column.DataType.Name));
              break;
          case "EndsWith":
              if (!string.IsNullOrEmpty(filter)) filter += " AND ";
              var datafieldEndsWith = ((GridEditableColumn)column).GetActiveDataField();
-             filter += GetGridProvider(grid).DataProvider.Dao.PoeColAspas(datafieldEndsWith) + " LIKE " + GetGridProvider(grid).DataProvider.Dao.ToSql("%" + column.CurrentFilterValue, ReplaceDataType(((GridColumn)(GridEditableColumn)column).DataType.Name));
+             filter += GetGridProvider(grid).DataProvider.Dao.PoeColAspas(datafieldEndsWith) + " LIKE " + GetGridProvider(grid).DataProvider.Dao.ToSql("%" + column.CurrentFilterValue, ReplaceDataType(column.DataType.Name));
              break;
          case "EqualTo":
              if (!string.IsNullOrEmpty(filter)) filter += " AND ";
              var datafieldEqualTo = ((GridEditableColumn)column).GetActiveDataField();
-             filter += GetGridProvider(grid).DataProvider.Dao.PoeColAspas(datafieldEqualTo) + " = " + GetGridProvider(grid).DataProvider.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(((GridColumn)(GridEditableColumn)column).DataType.Name));
+             filter += GetGridProvider(grid).DataProvider.Dao.PoeColAspas(datafieldEqualTo) + " = " + GetGridProvider(grid).DataProvider.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(column.DataType.Name));
              break;
          case "NotEqualTo":
              if (!string.IsNullOrEmpty(filter)) filter += " AND ";
              var datafieldNotEqualTo = ((GridEditableColumn)column).GetActiveDataField();
-             filter += "Not " + datafieldNotEqualTo + " = " + GetGridProvider(grid).DataProvider.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(((GridColumn)(GridEditableColumn)column).DataType.Name));
+             filter += "Not " + datafieldNotEqualTo + " = " + GetGridProvider(grid).DataProvider.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(column.DataType.Name));
              break;
          case "GreaterThan":
              if (!string.IsNullOrEmpty(filter)) filter += " AND ";
              var datafieldGreaterThan = ((GridEditableColumn)column).GetActiveDataField();
-             filter += datafieldGreaterThan + " > " + GetGridProvider(grid).DataProvider.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(((GridColumn)(GridEditableColumn)column).DataType.Name));
+             filter += datafieldGreaterThan + " > " + GetGridProvider(grid).DataProvider.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(column.DataType.Name));
              break;
          case "LessThan":
              if (!string.IsNullOrEmpty(filter)) filter += " AND ";
              var datafieldLessThan = ((GridEditableColumn)column).GetActiveDataField();
-             filter += datafieldLessThan + " < " + GetGridProvider(grid).DataProvider.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(((GridColumn)(GridEditableColumn)column).DataType.Name));
+             filter += datafieldLessThan + " < " + GetGridProvider(grid).DataProvider.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(column.DataType.Name));
              break;
          case "GreaterThanOrEqualTo":
              if (!string.IsNullOrEmpty(filter)) filter += " AND ";
              var datafieldGreaterThanOrEqualTo = ((GridEditableColumn)column).GetActiveDataField();
-             filter += datafieldGreaterThanOrEqualTo + " >= " + GetGridProvider(grid).DataProvider.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(((GridColumn)(GridEditableColumn)column).DataType.Name));
+             filter += datafieldGreaterThanOrEqualTo + " >= " + GetGridProvider(grid).DataProvider.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(column.DataType.Name));
              break;
          case "LessThanOrEqualTo":
              if (!string.IsNullOrEmpty(filter)) filter += " AND ";
              var datafieldLessThanOrEqualTo = ((GridEditableColumn)column).GetActiveDataField();
-             filter += datafieldLessThanOrEqualTo + " <= " + GetGridProvider(grid).DataProvider.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(((GridColumn)(GridEditableColumn)column).DataType.Name));
+             filter += datafieldLessThanOrEqualTo + " <= " + GetGridProvider(grid).DataProvider.Dao.ToSql(column.CurrentFilterValue, ReplaceDataType(column.DataType.Name));
              break;
          case "IsEmpty":
              if (!string.IsNullOrEmpty(filter)) filter += " AND ";

@@ -87,8 +87,7 @@ namespace PROJETO.DataPages
 		{
 			get 
 			{ 
-				bool? pInsert = true;
-				return (bool)((pInsert == null) ? true : pInsert);
+				return true;
 			}
 		}
 
@@ -131,8 +130,7 @@ namespace PROJETO.DataPages
 		{
 			get 
 			{ 
-				bool? openEditMode = true;
-				return (bool)((openEditMode == null) ? false : openEditMode);
+				return true;
 			}
 		}
 		#endregion
@@ -515,7 +513,7 @@ namespace PROJETO.DataPages
             }
             try
             {
-                this.SelectComboItem(this.ComboBox2, this.PageProvider.ComboBox2Provider, PROJETO.EnvironmentVariable.bradator_cafinpi.TB_PARAMETRO.PAR_CENTROCUSTO.ToString().ToString());
+                this.SelectComboItem(this.ComboBox2, this.PageProvider.ComboBox2Provider, PROJETO.EnvironmentVariable.bradator_cafinpi.TB_PARAMETRO.PAR_CENTROCUSTO.ToString());
             }
             catch (Exception ex)
             {

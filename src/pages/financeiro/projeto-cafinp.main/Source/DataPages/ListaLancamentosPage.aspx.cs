@@ -243,9 +243,9 @@ namespace PROJETO.DataPages {
         
         public override void ShowFormulas() {
             try {
-                this.Label1.Text = System.Convert.ToString(((("Lançamentos  - Referente ao mês: " + this.PageProvider.AUX_VV_MESABERTOProvider["Mes"].GetFormattedValue()) 
-                                + ("/" 
-                                + int.Parse(this.PageProvider.AUX_VV_MESABERTOProvider["anoReferencia"].GetFormattedValue())))));
+                this.Label1.Text = "Lançamentos  - Referente ao mês: " + this.PageProvider.AUX_VV_MESABERTOProvider["Mes"].GetFormattedValue() 
+                                + "/" 
+                                + int.Parse(this.PageProvider.AUX_VV_MESABERTOProvider["anoReferencia"].GetFormattedValue());
             }
             catch {
                 this.Label1.Text = "";
@@ -556,9 +556,9 @@ namespace PROJETO.DataPages {
                                 string url = this.ResolveUrl("~/Finaneiro/LancamentosPage.aspx?ParamLancamento={ParamLancamento}&ParamLink={Para" +
                                         "mLink}&ParamLink2={ParamLink2}&ParamLink3={ParamLink3}");
                                 url = url.Replace("{ParamLancamento}", System.Convert.ToInt32(theProvider.DataProvider.Item["LANC_ID"].GetValue()).ToString());
-                                url = url.Replace("{ParamLink}", System.Uri.EscapeDataString(System.Convert.ToString(theProvider.DataProvider.Item["nota_recibo"].GetValue()).ToString()));
-                                url = url.Replace("{ParamLink2}", System.Uri.EscapeDataString(System.Convert.ToString(this.PageProvider.listaLancamentosProvider.GridListaLancamentos_TB_LANCAMENTOProvider.Item["anexo2"].GetValue()).ToString()));
-                                url = url.Replace("{ParamLink3}", System.Uri.EscapeDataString(System.Convert.ToString(this.PageProvider.listaLancamentosProvider.GridListaLancamentos_TB_LANCAMENTOProvider.Item["anexo3"].GetValue()).ToString()));
+                                url = url.Replace("{ParamLink}", System.Uri.EscapeDataString(System.Convert.ToString(theProvider.DataProvider.Item["nota_recibo"].GetValue())));
+                                url = url.Replace("{ParamLink2}", System.Uri.EscapeDataString(System.Convert.ToString(this.PageProvider.listaLancamentosProvider.GridListaLancamentos_TB_LANCAMENTOProvider.Item["anexo2"].GetValue())));
+                                url = url.Replace("{ParamLink3}", System.Uri.EscapeDataString(System.Convert.ToString(this.PageProvider.listaLancamentosProvider.GridListaLancamentos_TB_LANCAMENTOProvider.Item["anexo3"].GetValue())));
                                 try {
                                     this.AjaxPanel.ResponseScripts.Add("Navigate(\'" + System.Web.HttpUtility.JavaScriptStringEncode(url) + "\', true, null, { Modal: false, Center: false });");
                                 }
