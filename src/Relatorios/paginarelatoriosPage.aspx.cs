@@ -775,7 +775,7 @@ namespace PROJETO.DataPages
         
         protected void ___Button34_OnClick(object sender, EventArgs e)
         {
-            bool bError = true;
+            bool ReturnValue = true;
             string url;
             Exception exc;
             try
@@ -804,7 +804,7 @@ namespace PROJETO.DataPages
             catch (Exception ex)
             {
                 exc = ex;
-                bError = false;
+                ReturnValue = false;
                 this.PageErrors.Add("Error", exc.Message);
                 ShowErrors();
             }
