@@ -417,12 +417,12 @@ namespace PROJETO.DataPages {
                         this.GridListaLancamentos.Columns[0].HeaderStyle.Width = 20;
                     }
                 }
-                System.Web.UI.WebControls.TextBox textBoxGridColumn1 = ((Telerik.Web.UI.GridTextBoxColumnEditor)(editedItem.EditManager.GetColumnEditor("GridColumn1"))).TextBoxControl;
-                textBoxGridColumn1.Width = 78;
-                textBoxGridColumn1.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn1_Validation]]");
-                textBoxGridColumn1.Attributes.Add("data-validation-message", "Nome não pode ser vazio!");
-                textBoxGridColumn1 = ((Telerik.Web.UI.GridTextBoxColumnEditor)(editedItem.EditManager.GetColumnEditor("GridColumn2"))).TextBoxControl;
-                textBoxGridColumn1.Width = 78;
+                System.Web.UI.WebControls.TextBox textBox = ((Telerik.Web.UI.GridTextBoxColumnEditor)(editedItem.EditManager.GetColumnEditor("GridColumn1"))).TextBoxControl;
+                textBox.Width = 78;
+                textBox.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn1_Validation]]");
+                textBox.Attributes.Add("data-validation-message", "Nome não pode ser vazio!");
+                textBox = ((Telerik.Web.UI.GridTextBoxColumnEditor)(editedItem.EditManager.GetColumnEditor("GridColumn2"))).TextBoxControl;
+                textBox.Width = 78;
                 Telerik.Web.UI.RadDatePicker datePickerGridColumn3 = ((Telerik.Web.UI.GridDateTimeColumnEditor)(editedItem.EditManager.GetColumnEditor("GridColumn3"))).PickerControl;
                 datePickerGridColumn3.Width = 78;
                 datePickerGridColumn3.DateInput.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn3_Validation]]");
@@ -431,20 +431,20 @@ namespace PROJETO.DataPages {
                 datePickerGridColumn3.DateInput.Attributes.Add("onblur", "OnMaskBlur();");
                 datePickerGridColumn3.DateInput.Attributes.Add("isGrid", "true");
                 this.ApplyMasks(datePickerGridColumn3.DateInput);
-                textBoxGridColumn1 = ((Telerik.Web.UI.GridTextBoxColumnEditor)(editedItem.EditManager.GetColumnEditor("GridColumn4"))).TextBoxControl;
-                textBoxGridColumn1.Width = 78;
-                textBoxGridColumn1 = ((Telerik.Web.UI.GridTextBoxColumnEditor)(editedItem.EditManager.GetColumnEditor("GridColumn8"))).TextBoxControl;
-                textBoxGridColumn1.Width = 78;
-                textBoxGridColumn1.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn8_Validation]]");
-                textBoxGridColumn1.Attributes.Add("data-validation-message", "CT_NOME não pode ser vazio!");
-                textBoxGridColumn1 = ((Telerik.Web.UI.GridTextBoxColumnEditor)(editedItem.EditManager.GetColumnEditor("GridColumn13"))).TextBoxControl;
-                textBoxGridColumn1.Width = 78;
-                textBoxGridColumn1.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn13_Validation]]");
-                textBoxGridColumn1.Attributes.Add("data-validation-message", "LANC_VALOR não pode ser vazio!");
-                PROJETO.Mask.SetMask(textBoxGridColumn1, "99999999,99", 11, true);
-                textBoxGridColumn1.Attributes.Add("onblur", "OnMaskBlur();");
-                textBoxGridColumn1.Attributes.Add("isGrid", "true");
-                this.ApplyMasks(textBoxGridColumn1);
+                textBox = ((Telerik.Web.UI.GridTextBoxColumnEditor)(editedItem.EditManager.GetColumnEditor("GridColumn4"))).TextBoxControl;
+                textBox.Width = 78;
+                textBox = ((Telerik.Web.UI.GridTextBoxColumnEditor)(editedItem.EditManager.GetColumnEditor("GridColumn8"))).TextBoxControl;
+                textBox.Width = 78;
+                textBox.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn8_Validation]]");
+                textBox.Attributes.Add("data-validation-message", "CT_NOME não pode ser vazio!");
+                textBox = ((Telerik.Web.UI.GridTextBoxColumnEditor)(editedItem.EditManager.GetColumnEditor("GridColumn13"))).TextBoxControl;
+                textBox.Width = 78;
+                textBox.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn13_Validation]]");
+                textBox.Attributes.Add("data-validation-message", "LANC_VALOR não pode ser vazio!");
+                PROJETO.Mask.SetMask(textBox, "99999999,99", 11, true);
+                textBox.Attributes.Add("onblur", "OnMaskBlur();");
+                textBox.Attributes.Add("isGrid", "true");
+                this.ApplyMasks(textBox);
                 this.AjaxPanel.ResponseScripts.Add("jQuery(\"#GridListaLancamentos\").validationEngine();");
                 this.GridItemCreatedFinished(sender, e);
             }
