@@ -6,7 +6,6 @@ namespace PROJETO.DataPages {
     using PROJETO.DataProviders;
     using TB_MES_REFERENCIA = PROJETO.EnvironmentVariable.bradator_cafinpi.TB_MES_REFERENCIA;
     using System;
-    using System.Collections;
     using System.Collections.Generic;
     using System.Linq;
     
