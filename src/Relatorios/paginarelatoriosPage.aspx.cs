@@ -799,6 +799,7 @@ namespace PROJETO.DataPages
                 catch (Exception ex)
                 {
                     exc = ex;
+                    throw;
                 }
             }
             catch (Exception ex)

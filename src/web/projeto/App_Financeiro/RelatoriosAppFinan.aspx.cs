@@ -44,6 +44,7 @@ namespace PROJETO
             }
             catch (System.Exception)
             {
+            throw;
             }
         }
     
@@ -91,12 +92,14 @@ namespace PROJETO
             catch (System.Exception excUrl)
             {
             exc = excUrl;
+            throw;
             }
         }
         catch (System.Exception ex)
         {
         exc = ex;
         ReturnValue = false;
+        throw;
         }
         
     }
